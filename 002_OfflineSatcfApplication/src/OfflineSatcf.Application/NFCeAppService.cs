@@ -1,0 +1,28 @@
+using LansaRen.Application.Interface;
+using LansaRen.Domain.Entities;
+using LansaRen.Domain.Interfaces.Service;
+using LansaRen.Domain.Services;
+
+namespace LansaRen.Application
+{
+    public class NFCeAppService : AppServiceBase<NFCe>, INFCeAppService
+    {
+        private readonly INfceServices _NFCeServices;
+
+        public NFCeAppService(INfceServices nfceServices)
+            : base(nfceServices)
+        {
+            _NFCeServices = nfceServices;
+        }
+
+        public NFCe Get()
+        {
+            return _NFCeServices.Get();
+        }
+
+        public void UpdateNFCe(NFCe nFCe)
+        {
+           _NFCeServices.UpdateNfce(nFCe);
+        }
+    }
+}

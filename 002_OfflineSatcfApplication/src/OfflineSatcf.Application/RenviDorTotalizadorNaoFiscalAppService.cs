@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using LansaRen.Application.Interface;
+using LansaRen.Domain.Entities;
+using LansaRen.Domain.Interfaces.Service;
+using LansaRen.Domain.Services;
+
+namespace LansaRen.Application
+{
+    public class RenviDorTotalizadorNaoFiscalAppService : AppServiceBase<RenviDorTotalizadorNaoFiscal>, IRenviDorTotalizadorNaoFiscalAppService
+    {
+        private readonly RenviDorTotalizadorNaoFiscalService _renviDorTotalizadorNaoFiscalService;
+
+        public RenviDorTotalizadorNaoFiscalAppService(RenviDorTotalizadorNaoFiscalService renviDorTotalizadorNaoFiscalService)
+            : base(renviDorTotalizadorNaoFiscalService)
+        {
+            _renviDorTotalizadorNaoFiscalService = renviDorTotalizadorNaoFiscalService;
+        }
+
+        public IEnumerable<RenviDorTotalizadorNaoFiscal> Get()
+        {
+            return _renviDorTotalizadorNaoFiscalService.Get();
+        }
+
+        public void UpdateRenviDorTotalizadorNaoFiscal(IList<RenviDorTotalizadorNaoFiscal> renviDorTotalizadorNaoFiscal)
+        {
+            _renviDorTotalizadorNaoFiscalService.UpdateRenviDorTotalizadorNaoFiscal(renviDorTotalizadorNaoFiscal);
+        }
+    }
+}

@@ -1,0 +1,521 @@
+using System;
+using LansaRen.Domain.Entities;
+using LansaRen.Domain.Entities.HandlingEntities;
+using LansaRen.Service.Comandos;
+
+namespace LansaRen.Service
+{
+    public class Driver
+    {
+        private readonly ComandosEpson _comandosEpson;
+        private readonly ComandosEpsonT900 _comandosEpsonT900;
+        private readonly ComandosBenafi _comandosBenafi;
+        private readonly ComandosDaruma _comandosDaruma;
+        private const string ImpressoraModelo1 = "EPSON";
+        private const string ImpressoraModelo2 = "EPSONT900";
+        private const string ImpressoraModelo3 = "BEMATECH4200";
+        private const string ImpressoraModelo4 = "BEMATECH2100";
+        private const string ImpressoraModelo5 = "DARUMA";
+
+        private readonly RenviDorModelConfig _renviDor;
+
+        public Driver(RenviDorModelConfig renviDor)
+        {
+            _renviDor = renviDor;
+            _comandosEpson = new ComandosEpson();
+            _comandosEpsonT900 = new ComandosEpsonT900();
+            _comandosBenafi = new ComandosBenafi();
+            _comandosDaruma = new ComandosDaruma();
+        }
+
+        public string Inicializar()
+        {
+            ErroReturn returnSerialPort;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    returnSerialPort = _comandosEpson.EPSON_Serial_Abrir_PortaEX();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                case ImpressoraModelo2:
+                    returnSerialPort = _comandosEpsonT900.EPSON_Serial_Abrir_PortaEX();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                case ImpressoraModelo3:
+                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Abrir_PortaEX();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Abrir_PortaEX();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    returnSerialPort = _comandosDaruma.DARUMA_Serial_Abrir_PortaEX();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return returnSerialPort.MessageReturn;
+        }
+
+        public string Finalizar()
+        {
+            ErroReturn returnSerialPort;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    returnSerialPort = _comandosEpson.EPSON_Serial_Fechar_Porta();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    returnSerialPort = _comandosEpsonT900.EPSON_Serial_Fechar_Porta();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Fechar_Porta();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Fechar_Porta();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    returnSerialPort = _comandosDaruma.DARUMA_Serial_Fechar_Porta();
+                    if (returnSerialPort.MessageId != 1)
+                        throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return returnSerialPort.MessageReturn;
+        }
+
+        public string ECFReducaoZ()
+        {
+            ErroReturn retornoRZ;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoRZ = _comandosEpson.EPSON_RelatorioFiscal_RZEX(System.TimeZoneInfo.Local.IsDaylightSavingTime(DateTime.Now) ? 1 : 0);
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoRZ = _comandosEpsonT900.EPSON_RelatorioFiscal_RZEX(System.TimeZoneInfo.Local.IsDaylightSavingTime(DateTime.Now) ? 1 : 0);
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoRZ = _comandosDaruma.DARUMA_RelatorioFiscal_RZEX(System.TimeZoneInfo.Local.IsDaylightSavingTime(DateTime.Now) ? 1 : 0);
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoRZ.MessageReturn;
+
+        }
+
+        public string ECFFiscalLeituraX()
+        {
+            ErroReturn retornoRZ;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoRZ = _comandosEpson.EPSON_RelatorioFiscal_LeituraX();
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoRZ = _comandosEpsonT900.EPSON_RelatorioFiscal_LeituraX();
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoRZ = _comandosDaruma.DARUMA_RelatorioFiscal_LeituraX();
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoRZ.MessageReturn;
+
+        }
+
+        public string ECFFiscalSalvarLeituraX()
+        {
+            ErroReturn retornoRZ;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoRZ = _comandosEpson.EPSON_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoRZ = _comandosEpsonT900.EPSON_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoRZ = _comandosDaruma.DARUMA_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoRZ.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoRZ.MessageReturn;
+
+        }
+
+        public string ECfObterDadosImpressoraFiscal(ref ObterDadosImpressoraFiscal dadosImpressoraFiscal)
+        {
+            ErroReturn retorno;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retorno = _comandosEpson.EPSON_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(
+                            "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
+                            retorno.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retorno = _comandosEpsonT900.EPSON_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(
+                            "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
+                            retorno.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retorno = _comandosBenafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(
+                            "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
+                            retorno.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retorno = _comandosBenafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(
+                            "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
+                            retorno.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retorno = _comandosDaruma.DARUMA_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(
+                            "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
+                            retorno.MessageReturn);
+                    break;
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retorno.MessageReturn;
+        }
+
+        public string ECFGT(ref string dados)
+        {
+            ErroReturn retornoGT;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoGT = _comandosEpson.EPSON_Obter_GT(ref dados);
+                    if (retornoGT.MessageId != 1)
+                        throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoGT = _comandosEpsonT900.EPSON_Obter_GT(ref dados);
+                    if (retornoGT.MessageId != 1)
+                        throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoGT = _comandosBenafi.BEMATECH_Obter_GT(ref dados);
+                    if (retornoGT.MessageId != 1)
+                        throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoGT = _comandosBenafi.BEMATECH_Obter_GT(ref dados);
+                    if (retornoGT.MessageId != 1)
+                        throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoGT = _comandosDaruma.DARUMA_Obter_GT(ref dados);
+                    if (retornoGT.MessageId != 1)
+                        throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+            return retornoGT.MessageReturn;
+        }
+
+        public string ECFDataECF(ref DateTime dateTime)
+        {
+            ErroReturn retornoDataECF;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoDataECF = _comandosEpson.EPSON_Obter_Hora_Relogio(ref dateTime);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoDataECF = _comandosEpsonT900.EPSON_Obter_Hora_Relogio(ref dateTime);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
+                    break;                
+                case ImpressoraModelo5:
+                    retornoDataECF = _comandosDaruma.DARUMA_Obter_Hora_Relogio(ref dateTime);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoDataECF.MessageReturn;
+
+        }
+
+        public string ECFObterHorarioDeVerao(ref bool horarioDeVerao)
+        {
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    horarioDeVerao = _comandosEpson.EPSON_Obter_Estado_Horario_Verao();
+                    break;
+
+                case ImpressoraModelo2:
+                    horarioDeVerao = _comandosEpsonT900.EPSON_Obter_Estado_Horario_Verao();
+                    break;
+
+                case ImpressoraModelo3:
+                    horarioDeVerao = _comandosBenafi.BEMATECH_Obter_Estado_Horario_Verao();
+                    break;
+                case ImpressoraModelo4:
+                    horarioDeVerao = _comandosBenafi.BEMATECH_Obter_Estado_Horario_Verao();
+                    break;
+
+                case ImpressoraModelo5:
+                    horarioDeVerao = _comandosDaruma.DARUMA_Obter_Estado_Horario_Verao();
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return "";
+        }
+
+        public string ECFConfiguraRelatorioGerencial(string pszposicao, string pszReportDescription)
+        {
+            ErroReturn retornoDataECF;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoDataECF = _comandosEpson.EPSON_Config_Relatorio_Gerencial(pszReportDescription);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoDataECF = _comandosEpsonT900.EPSON_Config_Relatorio_Gerencial(pszReportDescription);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoDataECF = _comandosDaruma.DARUMA_Config_Relatorio_Gerencial(pszReportDescription);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoDataECF.MessageReturn;
+        }
+
+        public string ECFConfigTotalizadorNaoFiscal(string pszPosicao, string pszDescricao, ref int pdwNumeroTotalizador)
+        {
+            ErroReturn retornoDataECF;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoDataECF = _comandosEpson.EPSON_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoDataECF = _comandosEpsonT900.EPSON_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoDataECF = _comandosDaruma.DARUMA_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoDataECF.MessageReturn;
+        }
+
+        public string ECFConfigHorarioVerao()
+        {
+            ErroReturn retornoDataECF;
+
+            switch (_renviDor.ImpressoraFiscal)
+            {
+                case ImpressoraModelo1:
+                    retornoDataECF = _comandosEpson.EPSON_Config_Horario_Verao();
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo2:
+                    retornoDataECF = _comandosEpsonT900.EPSON_Config_Horario_Verao();
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                case ImpressoraModelo3:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Horario_Verao();
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo4:
+                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Horario_Verao();
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+                case ImpressoraModelo5:
+                    retornoDataECF = _comandosDaruma.DARUMA_Config_Horario_Verao();
+                    if (retornoDataECF.MessageId != 1)
+                        throw new Exception(retornoDataECF.MessageReturn);
+                    break;
+
+                default:
+                    throw new NotImplementedException("Impressora não implementada");
+            }
+
+            return retornoDataECF.MessageReturn;
+
+        }
+    }
+}

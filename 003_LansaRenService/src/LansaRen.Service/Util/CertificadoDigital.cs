@@ -1,0 +1,63 @@
+using System;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+
+namespace LansaRen.Service.Util
+{
+    public static class CertificadoDigital
+    {
+        public static X509Certificate2 BuscaCertificado()
+        {
+            var certificadoSelecionado = new X509Certificate2();
+
+            try
+            {
+                var store = new X509Store(StoreLocation.CurrentUser);
+                store.Open(OpenFlags.ReadOnly);
+
+                var cert1 = store.Certificates;
+                var cert = X509Certificate2UI.SelectFromCollection(cert1, "Certificado(s) Digital(is) disponível(is)", "Selecione o Certificado Digital para uso no aplicativo", X509SelectionFlag.SingleSelection);
+
+                if (cert.Count == 0)
+                {
+                    certificadoSelecionado.Reset();
+                }
+                else
+                {
+                    certificadoSelecionado = cert[0];
+                }
+
+                store.Close();
+                return certificadoSelecionado;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                return certificadoSelecionado;
+            }
+        }
+
+        public static string AssinarAplicativoComercialSat(X509Certificate2 certificadoSelecionado, string cnpjs)
+        {
+            try
+            {
+                if (!certificadoSelecionado.HasPrivateKey)
+                    throw new Exception("Certificado sem chave privada! Chave privada é necessaria!");
+
+                var keyEncoding = Encoding.UTF8;
+                var cnpjsBytes = keyEncoding.GetBytes(cnpjs);
+
+                var rsa = new RSACryptoServiceProvider();
+                rsa.FromXmlString(certificadoSelecionado.PrivateKey.ToXmlString(true));
+                var signerBytes = rsa.SignData(cnpjsBytes, CryptoConfig.MapNameToOID("SHA256"));
+                var assinaturaRetorno = Convert.ToBase64String(signerBytes);
+                return assinaturaRetorno;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erro ao assinar arquivo. A mensagem retornada foi: " + ex.Message);
+            }
+        }
+    }
+}

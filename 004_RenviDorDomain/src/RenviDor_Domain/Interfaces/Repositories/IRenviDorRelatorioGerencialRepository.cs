@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using LansaRen.Domain.Entities;
+
+namespace LansaRen.Domain.Interfaces.Repositories
+{
+    public interface IRenviDorRelatorioGerencialRepository : IRepositoryBase<RenviDorRelatorioGerencial>
+    {
+        IEnumerable<RenviDorRelatorioGerencial> Get();
+        void UpdateRenviDorRelatorioGerencial(IList<RenviDorRelatorioGerencial> renviDorRelatorioGerencial);
+    }
+}

@@ -1,0 +1,10 @@
+using LansaRen.Domain.Entities;
+
+namespace LansaRen.Domain.Interfaces.Service
+{
+    public interface INfceServices : IServiceBase<NFCe>
+    {
+        NFCe Get();
+        void UpdateNfce(NFCe nfceVirtual);
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace LansaRen.Domain.Interfaces.Service
+{
+    public interface IServiceBase<TEntity> where TEntity : class
+    {
+        void Add(TEntity obj);
+        TEntity GetById(int id);
+        IEnumerable<TEntity> GetAll();
+
+        void Update(TEntity obj);
+        void Remove(TEntity obj);
+
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using LansaRen.Domain.Entities;
+using LansaRen.Domain.Interfaces.Repositories;
+
+namespace LansaRen.Infra.Data.Repositories{
+    public class RenviDorMeioDePagamentoRepository : RepositoryBase<RenviDorMeioDePagamento>, IRenviDorMeioDePagamentoRepository
+    {
+
+        public IEnumerable<RenviDorMeioDePagamento> Get()
+        {
+            return EcfDataBaseContext.SelectRenviDorMeioDePagamento();
+        }
+
+        public void UpdateRenviDorMeioDePagamento(IList<RenviDorMeioDePagamento> renviDorMeioDePagamento)
+        {
+            EcfDataBaseContext.UpdateRenviDorMeioDePagamento(renviDorMeioDePagamento);
+        }
+    }
+}
