@@ -254,6 +254,17 @@ namespace LansaRen.Service.Comandos
         }
 
         /// <summary>
+        /// The bematech_ config_ horario_ verao.
+        /// </summary>
+        /// <returns>
+        /// The <see cref="ErroReturn"/>.
+        /// </returns>
+        public ErroReturn BEMATECH_Config_Horario_Verao()
+        {
+            return TrataReturnId(InterfaceBemafi.Bematech_FI_ProgramaHorarioVerao());
+        }
+
+        /// <summary>
         /// The tratar return id.
         /// </summary>
         /// <param name="message">

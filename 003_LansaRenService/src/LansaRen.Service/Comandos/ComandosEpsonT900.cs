@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using LansaRen.Domain.Entities.HandlingEntities;
+using InterfaceEpsonT900 = LansaRen.Service.Comandos.InterfaceEpson;
 
 namespace LansaRen.Service.Comandos
 {
