@@ -30,10 +30,12 @@ mariadb -e "CREATE USER IF NOT EXISTS 'belsatro'@'localhost' IDENTIFIED BY 'bels
 
 dotnet build BELSATRO.sln
 
-# Diretório de trabalho dos testes: fontes de dados ODBC e as DLLs das impressoras em C:/RenviDor/DLLs
+# Diretório de trabalho dos testes (o xunit roda na pasta do assembly): os testes, as fontes de
+# dados ODBC e as DLLs das impressoras em C:/RenviDor/DLLs
 run="$raiz/tests/run"
 rm -rf "$run"
 mkdir -p "$run/C:/RenviDor/DLLs"
+cp -r tests/LansaRen.Tests/bin/Debug/net48/. "$run/"
 for banco in ecf ecflight; do
     printf '[%s]\nDriver = MariaDB Unicode\nServer = localhost\nDatabase = %s\nUser = belsatro\nPassword = belsatro\n\n' "$banco" "$banco"
 done > "$run/odbc.ini"
@@ -44,4 +46,4 @@ cp "$run/C:/RenviDor/DLLs/InterfaceEpson.dll" "$run/C:/RenviDor/DLLs/DarumaFrame
 pacotes=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')
 cd "$run"
 ODBCINI="$run/odbc.ini" mono "$pacotes/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-    "$raiz/tests/LansaRen.Tests/bin/Debug/net48/LansaRen.Tests.dll"
+    LansaRen.Tests.dll
