@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Odbc;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using LansaRen.Application;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Services;
@@ -24,8 +26,23 @@ namespace LansaRen.Tests
             return new NfceVirtualAppService(new NfceVirtualService(new NfceVirtualRepository()));
         }
 
+        // Na cultura do terminal (pt-BR), onde a vírgula é o separador decimal
         [Fact]
         public void ConfiguracaoRenviDorSalvaERelida()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                SalvarERelerConfiguracao();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        private static void SalvarERelerConfiguracao()
         {
             var appService = RenviDor();
             var config = appService.Get();

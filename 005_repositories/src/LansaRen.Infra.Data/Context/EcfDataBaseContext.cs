@@ -1527,7 +1527,7 @@ namespace LansaRen.Infra.Data.Context
                 jrConfig.HabilitarMouse = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitarMouse")));
                 jrConfig.BloqueioSaldo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioSaldo")));
                 jrConfig.BloqueioAtraso = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioAtraso")));
-                jrConfig.LimitaValor = Convert.ToDecimal(reader.GetString(reader.GetOrdinal("LimitaValor")));
+                jrConfig.LimitaValor = Convert.ToDecimal(reader.GetString(reader.GetOrdinal("LimitaValor")), CultureInfo.InvariantCulture);
                 jrConfig.NrPdv = Convert.ToInt32(reader.GetString(reader.GetOrdinal("NrPDV")));
                 jrConfig.GSNConnection = Convert.ToString(reader.GetString(reader.GetOrdinal("DataBaseConnection")));
                 jrConfig.NomeImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal1")));
