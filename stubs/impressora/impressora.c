@@ -203,7 +203,6 @@ int Bematech_FI_FlagsFiscais(int *Flag)
 
 /* Daruma */
 int eBuscarPortaVelocidade_ECF_Daruma(void) { return DARUMA(abrir()); }
-int rVerificarImpressoraLigada_ECF_Daruma(void) { return DARUMA(porta_aberta); }
 int iReducaoZ_ECF_Daruma(const char *pszData, const char *pszHora) { return DARUMA(reduzir()); }
 int iLeituraX_ECF_Daruma(void) { return DARUMA(porta_aberta); }
 int rLeituraX_ECF_Daruma(void) { return DARUMA(porta_aberta); }
