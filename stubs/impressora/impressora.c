@@ -1,13 +1,14 @@
 /*
  * Substituto das impressoras fiscais e das DLLs dos fabricantes (InterfaceEpson.dll, BemaFI32.dll,
  * DarumaFrameWork.dll), que aqui não existem. Uma biblioteca só, copiada com os três nomes: cada
- * cópia carregada é uma impressora. Exporta apenas os pontos de entrada que os trabalhos do Driver
- * chamam por ComandosEpson, ComandosBenafi e ComandosDaruma, com o código de retorno de cada
+ * cópia carregada é uma impressora. Exporta os pontos de entrada que ComandosEpson,
+ * ComandosEpsonT900, ComandosBenafi e ComandosDaruma chamam, com o código de retorno de cada
  * fabricante (Epson 0 = sucesso, Bematech 1, Daruma 1).
  * A porta está aberta ou fechada; fechada, todo comando menos abri-la falha. O relógio é o do
  * sistema; o horário de verão é o que o comando de configuração programou; os nomes dados aos
- * relatórios gerenciais e aos totalizadores não fiscais ficam guardados e saem na Leitura X.
- * Ela não vende: o grande total é zero.
+ * relatórios gerenciais, aos totalizadores não fiscais e às formas de pagamento ficam guardados e
+ * saem na Leitura X. Ela não vende: o grande total é zero e os cancelamentos, com a porta aberta,
+ * não têm o que desfazer.
  */
 #include <stdio.h>
 #include <string.h>
@@ -21,8 +22,10 @@ static int horario_verao = 0;
 static int reducoes = 0;
 static char relatorios[MAX_NOMES][TAM_NOME];
 static char totalizadores[MAX_NOMES][TAM_NOME];
+static char formas_pagamento[MAX_NOMES][TAM_NOME];
 
 #define GRANDE_TOTAL "000000000000000000"
+#define TAM_DATA_HORA 20 /* "dd/mm/aaaa hh:mm:ss" e o nulo */
 
 /* Retornos de cada fabricante */
 #define EPSON(ok) ((ok) ? 0 : 1)
@@ -32,7 +35,7 @@ static char totalizadores[MAX_NOMES][TAM_NOME];
 static void relogio(const char *formato, char *destino)
 {
     time_t agora = time(NULL);
-    strftime(destino, 16, formato, localtime(&agora));
+    strftime(destino, TAM_DATA_HORA, formato, localtime(&agora));
 }
 
 /* Campo de largura fixa, completado com espaços */
@@ -58,7 +61,7 @@ static int guardar(char nomes[][TAM_NOME], int posicao, const char *nome)
 
 static int gravar_leitura_x(const char *arquivo)
 {
-    char data[16];
+    char data[TAM_DATA_HORA];
     int i;
     FILE *f = fopen(arquivo, "w");
     if (f == NULL)
@@ -72,6 +75,9 @@ static int gravar_leitura_x(const char *arquivo)
     for (i = 0; i < MAX_NOMES; i++)
         if (totalizadores[i][0])
             fprintf(f, "TOTALIZADOR NAO FISCAL %02d: %s\n", i + 1, totalizadores[i]);
+    for (i = 0; i < MAX_NOMES; i++)
+        if (formas_pagamento[i][0])
+            fprintf(f, "FORMA DE PAGAMENTO %02d: %s\n", i + 1, formas_pagamento[i]);
     fclose(f);
     return 1;
 }
@@ -89,6 +95,21 @@ int EPSON_RelatorioFiscal_LeituraX(void) { return EPSON(porta_aberta); }
 int EPSON_RelatorioFiscal_Salvar_LeituraX(const char *pszArquivo) { return EPSON(porta_aberta && gravar_leitura_x(pszArquivo)); }
 int EPSON_Config_Horario_Verao(void) { return EPSON(programar_verao()); }
 int EPSON_Config_Relatorio_Gerencial(const char *pszDescricao) { return EPSON(guardar(relatorios, 0, pszDescricao)); }
+int EPSON_Config_Forma_PagamentoEX(int bVinculado, const char *pszDescricao) { return EPSON(guardar(formas_pagamento, 0, pszDescricao)); }
+int EPSON_Fiscal_Cancelar_CupomEX(void) { return EPSON(porta_aberta); }
+int EPSON_NaoFiscal_Cancelar_ComprovanteEX(void) { return EPSON(porta_aberta); }
+
+int EPSON_NaoFiscal_Cancelar_CCD(const char *pszNumeroPagamento, const char *pszValor, int dwCasasDecimais,
+                                 const char *pszParcelas, const char *pszNumeroCupom)
+{
+    return EPSON(porta_aberta);
+}
+
+int EPSON_NaoFiscal_Cancelar_Pagamento(const char *pszFormaPagamento, const char *pszNovaFormaPagamento,
+                                       const char *pszValor, int dwCasasDecimais)
+{
+    return EPSON(porta_aberta);
+}
 
 int EPSON_Config_Totalizador_NaoFiscal(const char *pszDescricao, int *pdwNumeroTotalizador)
 {
@@ -206,6 +227,8 @@ int eBuscarPortaVelocidade_ECF_Daruma(void) { return DARUMA(abrir()); }
 int iReducaoZ_ECF_Daruma(const char *pszData, const char *pszHora) { return DARUMA(reduzir()); }
 int iLeituraX_ECF_Daruma(void) { return DARUMA(porta_aberta); }
 int rLeituraX_ECF_Daruma(void) { return DARUMA(porta_aberta); }
+int iCFCancelar_ECF_Daruma(void) { return DARUMA(porta_aberta); }
+int rVerificarImpressoraLigada_ECF_Daruma(void) { return DARUMA(porta_aberta); }
 
 int confCadastrarPadrao_ECF_Daruma(const char *pszCadastrar, const char *pszValor)
 {

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Entities.HandlingEntities;
 using LansaRen.Service;
+using LansaRen.Service.Comandos;
 using Xunit;
 
 namespace LansaRen.Tests
@@ -56,10 +58,36 @@ namespace LansaRen.Tests
                 Assert.Contains("RELATORIO GERENCIAL 01: CONFERENCIA", leitura);
                 Assert.Contains("TOTALIZADOR NAO FISCAL 0" + numeroTotalizador + ": RETIRADA", leitura);
                 Assert.Contains("HORARIO DE VERAO: SIM", leitura);
+                Assert.Matches(@"^\d{2}/\d{2}/\d{4} \d{2}:\d{2}:\d{2}$", leitura.Split('\n')[1]);
             }
 
             Assert.Equal("Sucesso!", driver.ECFReducaoZ());
             Assert.Equal("Sucesso!", driver.Finalizar());
+        }
+
+        [Fact]
+        public void FormaDePagamentoCancelamentosEEstadoDaPorta()
+        {
+            Directory.CreateDirectory("C:/RenviDor/LOGs");
+            var epson = new ComandosEpson();
+            Assert.Equal(1, epson.EPSON_Serial_Abrir_PortaEX().MessageId);
+
+            Assert.Equal(1, epson.EPSON_Config_Forma_PagamentoEX(false, "DINHEIRO").MessageId);
+            Assert.Equal(1, epson.EPSON_RelatorioFiscal_Salvar_LeituraX(LeituraX).MessageId);
+            Assert.Matches(@"FORMA DE PAGAMENTO \d{2}: DINHEIRO", File.ReadAllText(LeituraX));
+
+            Assert.Equal(1, epson.EPSON_Fiscal_Cancelar_CupomEX().MessageId);
+            Assert.Equal(1, epson.EPSON_NaoFiscal_Cancelar_ComprovanteEX().MessageId);
+            Assert.Equal(1, epson.EPSON_NaoFiscal_Cancelar_CCD("1", "1000", 2, "1", "000123").MessageId);
+            Assert.Equal(1, epson.EPSON_NaoFiscal_Cancelar_Pagamento("DINHEIRO", "CARTAO", "1000", 2).MessageId);
+
+            epson.EPSON_Serial_Fechar_Porta();
+            Assert.NotEqual(1, epson.EPSON_Fiscal_Cancelar_CupomEX().MessageId);
+
+            var daruma = new ComandosDaruma();
+            daruma.DARUMA_Serial_Abrir_PortaEX();
+            Assert.Equal(1, daruma.DARUMA_Fiscal_Cancelar_CupomEX().MessageId);
+            Assert.True(daruma.DARUMA_Serial_Obter_Estado_Com());
         }
 
         [Fact]
