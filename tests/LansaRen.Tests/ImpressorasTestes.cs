@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Entities.HandlingEntities;
 using LansaRen.Service;
