@@ -54,6 +54,7 @@ namespace LansaRen.Tests
             config.NrPdv = 7;
             config.DataReferenciaEnvioAoFiscoEstoque = new DateTime(2026, 11, 30);
             config.PathImpressoraNaoFiscal5 = @"\\servidor\cozinha";
+            config.VisualizaValor = true;
 
             appService.UpdateRenviDor(config);
             var relida = appService.Get();
@@ -66,6 +67,7 @@ namespace LansaRen.Tests
             Assert.Equal(7, relida.NrPdv);
             Assert.Equal(new DateTime(2026, 11, 30), relida.DataReferenciaEnvioAoFiscoEstoque);
             Assert.Equal(@"\\servidor\cozinha", relida.PathImpressoraNaoFiscal5);
+            Assert.True(relida.VisualizaValor);
         }
 
         [Fact]

@@ -1560,6 +1560,7 @@ namespace LansaRen.Infra.Data.Context
                 jrConfig.RealizarEnvioAoFiscoEstoque = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoEstoque")));
                 jrConfig.DataReferenciaEnvioAoFiscoEstoque = Convert.ToDateTime(reader.GetDate(reader.GetOrdinal("DataReferenciaEnvioAoFiscoEstoque")));
                 jrConfig.FastFoodComImagensOuSem = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("FastFoodComImagensOuSem")));
+                jrConfig.VisualizaValor = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("VisualizaValor")));
                 jrConfig.DescricaoDaImpressaoDoCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("DescricaoDaImpressaoDoCartao")));
                 jrConfig.CaminhoPathWebServiceProcessaSistema =
                     Convert.ToString(reader.GetString(reader.GetOrdinal("CaminhoPathWebServiceProcessaSistema")));
