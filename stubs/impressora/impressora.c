@@ -2,8 +2,9 @@
  * Substituto das impressoras fiscais e das DLLs dos fabricantes (InterfaceEpson.dll, BemaFI32.dll,
  * DarumaFrameWork.dll), que aqui não existem. Uma biblioteca só, copiada com os três nomes: cada
  * cópia carregada é uma impressora. Exporta os pontos de entrada que ComandosEpson,
- * ComandosEpsonT900, ComandosBenafi e ComandosDaruma chamam, com o código de retorno de cada
- * fabricante (Epson 0 = sucesso, Bematech 1, Daruma 1).
+ * ComandosEpsonT900, ComandosBenafi e ComandosDaruma chamam, e as consultas da InterfaceBemafi que
+ * os testes fazem (modelo, relatórios gerenciais, valor de um totalizador), com o código de retorno
+ * de cada fabricante (Epson 0 = sucesso, Bematech 1, Daruma 1).
  * A porta está aberta ou fechada; fechada, todo comando menos abri-la falha. O relógio é o do
  * sistema; o horário de verão é o que o comando de configuração programou; os nomes dados aos
  * relatórios gerenciais, aos totalizadores não fiscais e às formas de pagamento ficam guardados e
@@ -220,6 +221,39 @@ int Bematech_FI_FlagsFiscais(int *Flag)
     if (porta_aberta)
         *Flag = horario_verao ? 4 : 0;
     return BEMATECH(porta_aberta);
+}
+
+/* Consultas da Bematech */
+int Bematech_FI_ModeloImpressora(char *Modelo)
+{
+    if (porta_aberta)
+        campo(Modelo, "MP-4200 TH FI II", 20);
+    return BEMATECH(porta_aberta);
+}
+
+/* Os nomes dos relatórios gerenciais, separados por vírgula */
+int Bematech_FI_VerificaRelatorioGerencialMFD(char *Relatorios)
+{
+    int i;
+    if (!porta_aberta)
+        return BEMATECH(0);
+    Relatorios[0] = '\0';
+    for (i = 0; i < MAX_NOMES; i++)
+        if (relatorios[i][0])
+            sprintf(Relatorios + strlen(Relatorios), "%s%s", Relatorios[0] ? "," : "", relatorios[i]);
+    return BEMATECH(1);
+}
+
+/* Nada se vende: o valor de um totalizador nomeado é zero */
+int Bematech_FI_ValorTotalizadorNaoFiscalMFD(const char *Totalizador, char *ValorTotalizador)
+{
+    int i;
+    for (i = 0; porta_aberta && i < MAX_NOMES; i++)
+        if (totalizadores[i][0] && strcmp(totalizadores[i], Totalizador) == 0) {
+            sprintf(ValorTotalizador, "%014d", 0);
+            return BEMATECH(1);
+        }
+    return BEMATECH(0);
 }
 
 /* Daruma */

@@ -90,6 +90,30 @@ namespace LansaRen.Tests
         }
 
         [Fact]
+        public void ConsultasDaBematechChegamAQuemPergunta()
+        {
+            var bematech = new ComandosBenafi();
+            bematech.BEMATECH_Serial_Abrir_PortaEX();
+            bematech.BEMATECH_Config_Relatorio_Gerencial("04", "VENDEDORES");
+            var numeroTotalizador = 0;
+            bematech.BEMATECH_Config_Totalizador_NaoFiscal("05", "SUPRIMENTO", ref numeroTotalizador);
+            Assert.Equal(5, numeroTotalizador);
+
+            var relatorios = new string(' ', 700);
+            Assert.Equal(1, InterfaceBemafi.Bematech_FI_VerificaRelatorioGerencialMFD(ref relatorios));
+            Assert.Contains("VENDEDORES", relatorios);
+
+            var valor = new string(' ', 15);
+            Assert.Equal(1, InterfaceBemafi.Bematech_FI_ValorTotalizadorNaoFiscalMFD("SUPRIMENTO", ref valor));
+            Assert.Equal("00000000000000", valor.Trim('\0'));
+
+            var modelo = new string(' ', 21);
+            Assert.Equal(1, InterfaceBemafi.Bematech_FI_ModeloImpressora(ref modelo));
+            Assert.Equal("MP-4200 TH FI II", modelo.Trim('\0', ' '));
+            bematech.BEMATECH_Serial_Fechar_Porta();
+        }
+
+        [Fact]
         public void ComandoComAPortaFechadaFalha()
         {
             var driver = new Driver(new RenviDorModelConfig { ImpressoraFiscal = "BEMATECH4200" });

@@ -145,7 +145,7 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_ClicheProprietario_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Cliche);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ContadorBilhetePassagem", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_ContadorBilhetePassagem_32(string ContadorPassagem);
+        static extern int Bematech_FI_ContadorBilhetePassagem_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string ContadorPassagem);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ContadoresTotalizadoresNaoFiscais", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_ContadoresTotalizadoresNaoFiscais_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Contadores);
@@ -173,6 +173,9 @@ namespace LansaRen.Service.Comandos
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_MinutosLigada", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_MinutosLigada_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Minutos);
+
+        [DllImport(Patch, EntryPoint = "Bematech_FI_ModeloImpressora", CallingConvention = CallingConvention.StdCall)]
+        static extern int Bematech_FI_ModeloImpressora_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Modelo);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_MinutosImprimindo", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_MinutosImprimindo_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Minutos);
@@ -410,7 +413,7 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FIR_TransferenciaMesa_32(string MesaOrigem, string MesaDestino);
 
         [DllImport(Patch, EntryPoint = "Bematech_FIR_VerificaMemoriaLivre", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FIR_VerificaMemoriaLivre_32(string Bytes);
+        static extern int Bematech_FIR_VerificaMemoriaLivre_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Bytes);
 
         [DllImport(Patch, EntryPoint = "Bematech_FIR_FechaCupomResumidoRestaurante", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FIR_FechaCupomResumidoRestaurante_32(string FormaPagamento, string Mensagem);
@@ -473,13 +476,13 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_ContadorFitaDetalheMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string ContadorFita);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD_32(string OperacoesCanceladas);
+        static extern int Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string OperacoesCanceladas);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ContadorRelatoriosGerenciaisMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_ContadorRelatoriosGerenciaisMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Relatorios);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD_32(string Contadores);
+        static extern int Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Contadores);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_CupomAdicionalMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_CupomAdicionalMFD_32();
@@ -488,7 +491,7 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_DadosUltimaReducaoMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string DadosReducao);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_DataHoraUltimoDocumentoMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_DataHoraUltimoDocumentoMFD_32(string cDataHora);
+        static extern int Bematech_FI_DataHoraUltimoDocumentoMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string cDataHora);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_EfetuaFormaPagamentoMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_EfetuaFormaPagamentoMFD_32(string FormaPagamento, string ValorFormaPagamento, string Parcelas, string DescricaoFormaPagto);
@@ -548,7 +551,7 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_MarcaModeloTipoImpressoraMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Marca, [MarshalAs(UnmanagedType.VBByRefStr)] ref string Modelo, [MarshalAs(UnmanagedType.VBByRefStr)] ref string Tipo);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD_32(string Minutos);
+        static extern int Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Minutos);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_NomeiaRelatorioGerencialMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_NomeiaRelatorioGerencialMFD_32(string Indice, string Descricao);
@@ -560,7 +563,7 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_NumeroSerieMemoriaMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string NumeroSerieMFD);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_PercentualLivreMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_PercentualLivreMFD_32(string cMemoriaLivre);
+        static extern int Bematech_FI_PercentualLivreMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string cMemoriaLivre);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ProgramaFormaPagamentoMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_ProgramaFormaPagamentoMFD_32(string FormaPagto, string OperacaoTef);
@@ -587,13 +590,13 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_SubTotalizaRecebimentoMFD_32();
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_TotalLivreMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_TotalLivreMFD_32(string cMemoriaLivre);
+        static extern int Bematech_FI_TotalLivreMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string cMemoriaLivre);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_TamanhoTotalMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_TamanhoTotalMFD_32(string cTamanhoMFD);
+        static extern int Bematech_FI_TamanhoTotalMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string cTamanhoMFD);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_TempoOperacionalMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_TempoOperacionalMFD_32(string TempoOperacional);
+        static extern int Bematech_FI_TempoOperacionalMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string TempoOperacional);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_TotalizaCupomMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_TotalizaCupomMFD_32();
@@ -605,10 +608,10 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_UsaRelatorioGerencialMFD_32(string Texto);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ValorFormaPagamentoMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_ValorFormaPagamentoMFD_32(string Forma, string ValorForma);
+        static extern int Bematech_FI_ValorFormaPagamentoMFD_32(string Forma, [MarshalAs(UnmanagedType.VBByRefStr)] ref string ValorForma);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_ValorTotalizadorNaoFiscalMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_ValorTotalizadorNaoFiscalMFD_32(string Totalizador, string ValorTotalizador);
+        static extern int Bematech_FI_ValorTotalizadorNaoFiscalMFD_32(string Totalizador, [MarshalAs(UnmanagedType.VBByRefStr)] ref string ValorTotalizador);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VerificaEstadoImpressoraMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_VerificaEstadoImpressoraMFD_32(ref int ACK, ref int ST1, ref int ST2, ref int ST3);
@@ -617,16 +620,16 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_VerificaFormasPagamentoMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string FormasPagamento);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VerificaRecebimentoNaoFiscalMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_VerificaRecebimentoNaoFiscalMFD_32(string Recebimentos);
+        static extern int Bematech_FI_VerificaRecebimentoNaoFiscalMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Recebimentos);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VerificaRelatorioGerencialMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_VerificaRelatorioGerencialMFD_32(string Relatorios);
+        static extern int Bematech_FI_VerificaRelatorioGerencialMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Relatorios);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD_32(string Totalizadores);
+        static extern int Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Totalizadores);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VerificaTotalizadoresParciaisMFD", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_VerificaTotalizadoresParciaisMFD_32(string Totalizadores);
+        static extern int Bematech_FI_VerificaTotalizadoresParciaisMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string Totalizadores);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VersaoFirmwareMFD", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_VersaoFirmwareMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string VersaoFirmware);
@@ -723,13 +726,13 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FI_Acrescimos(ref string ValorAcrescimos) => Bematech_FI_Acrescimos_32(ref ValorAcrescimos);
 
-        public static int Bematech_FI_CancelaCupom(ref string ValorCancelamentos) => Bematech_FI_Cancelamentos_32(ref ValorCancelamentos);
+        public static int Bematech_FI_Cancelamentos(ref string ValorCancelamentos) => Bematech_FI_Cancelamentos_32(ref ValorCancelamentos);
 
         public static int Bematech_FI_CGC_IE(ref string CGC, ref string IE) => Bematech_FI_CGC_IE_32(ref CGC, ref IE);
 
         public static int Bematech_FI_ClicheProprietario(ref string Cliche) => Bematech_FI_ClicheProprietario_32(ref Cliche);
 
-        public static int Bematech_FI_ContadorBilhetePassagem(string ContadorPassagem) => Bematech_FI_ContadorBilhetePassagem_32(ContadorPassagem);
+        public static int Bematech_FI_ContadorBilhetePassagem(ref string ContadorPassagem) => Bematech_FI_ContadorBilhetePassagem_32(ref ContadorPassagem);
 
         public static int Bematech_FI_ContadoresTotalizadoresNaoFiscais(ref string Contadores) => Bematech_FI_ContadoresTotalizadoresNaoFiscais_32(ref Contadores);
 
@@ -749,7 +752,7 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FI_MinutosLigada(ref string Minutos) => Bematech_FI_MinutosLigada_32(ref Minutos);
 
-        public static int Bematech_FI_ModeloImpressora(ref string Minutos) => Bematech_FI_ModeloImpressora(ref Minutos);
+        public static int Bematech_FI_ModeloImpressora(ref string Minutos) => Bematech_FI_ModeloImpressora_32(ref Minutos);
 
         public static int Bematech_FI_MinutosImprimindo(ref string Minutos) => Bematech_FI_MinutosImprimindo_32(ref Minutos);
 
@@ -879,7 +882,7 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_ImpressaoCarne(string Titulo, string Parcelas, string Datas, int Quantidade, string Texto, string Cliente, string RG_CPF, string Cupom, int Vias, int Assina) =>
             Bematech_FI_ImpressaoCarne_32(Titulo, Parcelas, Datas, Quantidade, Texto, Cliente, RG_CPF, Cupom, Vias, Assina);
 
-        public static int Bematech_FI_CancelaCupom(string Mesa) { return (Bematech_FIR_AbreConferenciaMesa_32(Mesa)); }
+        public static int Bematech_FIR_AbreConferenciaMesa(string Mesa) { return (Bematech_FIR_AbreConferenciaMesa_32(Mesa)); }
 
         public static int Bematech_FIR_AbreCupomRestaurante(string Mesa, string CGC_CPF) => (Bematech_FIR_AbreCupomRestaurante_32(Mesa, CGC_CPF));
 
@@ -916,7 +919,7 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FIR_TransferenciaMesa(string MesaOrigem, string MesaDestino) => Bematech_FIR_TransferenciaMesa_32(MesaOrigem, MesaDestino);
 
-        public static int Bematech_FIR_VerificaMemoriaLivre(string Bytes) => Bematech_FIR_VerificaMemoriaLivre_32(Bytes);
+        public static int Bematech_FIR_VerificaMemoriaLivre(ref string Bytes) => Bematech_FIR_VerificaMemoriaLivre_32(ref Bytes);
 
         public static int Bematech_FIR_FechaCupomResumidoRestaurante(string FormaPagamento, string Mensage) => Bematech_FIR_FechaCupomResumidoRestaurante_32(FormaPagamento, Mensage);
 
@@ -977,14 +980,14 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_ContadorFitaDetalheMFD(ref string ContadorFita)
             => Bematech_FI_ContadorFitaDetalheMFD_32(ref ContadorFita);
 
-        public static int Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD(string OperacoesCanceladas)
-            => Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD_32(OperacoesCanceladas);
+        public static int Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD(ref string OperacoesCanceladas)
+            => Bematech_FI_ContadorOperacoesNaoFiscaisCanceladasMFD_32(ref OperacoesCanceladas);
 
         public static int Bematech_FI_ContadorRelatoriosGerenciaisMFD(ref string Relatorios)
             => Bematech_FI_ContadorRelatoriosGerenciaisMFD_32(ref Relatorios);
 
-        public static int Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD(string Contadores)
-            => Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD_32(Contadores);
+        public static int Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD(ref string Contadores)
+            => Bematech_FI_ContadoresTotalizadoresNaoFiscaisMFD_32(ref Contadores);
 
         public static int Bematech_FI_CupomAdicionalMFD()
             => Bematech_FI_CupomAdicionalMFD_32();
@@ -992,8 +995,8 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_DadosUltimaReducaoMFD(ref string DadosReducao)
             => Bematech_FI_DadosUltimaReducaoMFD_32(ref DadosReducao);
 
-        public static int Bematech_FI_DataHoraUltimoDocumentoMFD(string cDataHora)
-            => Bematech_FI_DataHoraUltimoDocumentoMFD_32(cDataHora);
+        public static int Bematech_FI_DataHoraUltimoDocumentoMFD(ref string cDataHora)
+            => Bematech_FI_DataHoraUltimoDocumentoMFD_32(ref cDataHora);
 
         public static int Bematech_FI_EfetuaFormaPagamentoMFD(string FormaPagamento, string ValorFormaPagamento, string Parcelas, string DescricaoFormaPagto)
             => Bematech_FI_EfetuaFormaPagamentoMFD_32(FormaPagamento, ValorFormaPagamento, Parcelas, DescricaoFormaPagto);
@@ -1052,8 +1055,8 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_MarcaModeloTipoImpressoraMFD(ref string Marca, ref string Modelo, ref string Tipo)
             => Bematech_FI_MarcaModeloTipoImpressoraMFD_32(ref Marca, ref Modelo, ref Tipo);
 
-        public static int Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD(string Minutos)
-            => Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD_32(Minutos);
+        public static int Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD(ref string Minutos)
+            => Bematech_FI_MinutosEmitindoDocumentosFiscaisMFD_32(ref Minutos);
 
         public static int Bematech_FI_NomeiaRelatorioGerencialMFD(string Indice, string Descricao)
             => Bematech_FI_NomeiaRelatorioGerencialMFD_32(Indice, Descricao);
@@ -1064,8 +1067,8 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_NumeroSerieMemoriaMFD(ref string NumeroSerieMFD)
             => Bematech_FI_NumeroSerieMemoriaMFD_32(ref NumeroSerieMFD);
 
-        public static int Bematech_FI_PercentualLivreMFD(string cMemoriaLivre)
-            => Bematech_FI_PercentualLivreMFD_32(cMemoriaLivre);
+        public static int Bematech_FI_PercentualLivreMFD(ref string cMemoriaLivre)
+            => Bematech_FI_PercentualLivreMFD_32(ref cMemoriaLivre);
 
         public static int Bematech_FI_ProgramaFormaPagamentoMFD(string FormaPagto, string OperacaoTef)
             => Bematech_FI_ProgramaFormaPagamentoMFD_32(FormaPagto, OperacaoTef);
@@ -1088,14 +1091,14 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_SubTotalizaRecebimentoMFD()
             => Bematech_FI_SubTotalizaRecebimentoMFD_32();
 
-        public static int Bematech_FI_TotalLivreMFD(string cMemoriaLivre)
-            => Bematech_FI_TotalLivreMFD_32(cMemoriaLivre);
+        public static int Bematech_FI_TotalLivreMFD(ref string cMemoriaLivre)
+            => Bematech_FI_TotalLivreMFD_32(ref cMemoriaLivre);
 
-        public static int Bematech_FI_TamanhoTotalMFD(string cTamanhoMFD)
-            => Bematech_FI_TamanhoTotalMFD_32(cTamanhoMFD);
+        public static int Bematech_FI_TamanhoTotalMFD(ref string cTamanhoMFD)
+            => Bematech_FI_TamanhoTotalMFD_32(ref cTamanhoMFD);
 
-        public static int Bematech_FI_TempoOperacionalMFD(string TempoOperacional)
-            => Bematech_FI_TempoOperacionalMFD_32(TempoOperacional);
+        public static int Bematech_FI_TempoOperacionalMFD(ref string TempoOperacional)
+            => Bematech_FI_TempoOperacionalMFD_32(ref TempoOperacional);
 
         public static int Bematech_FI_TotalizaCupomMFD()
             => Bematech_FI_TotalizaCupomMFD_32();
@@ -1106,11 +1109,11 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_UsaRelatorioGerencialMFD(string Texto)
             => Bematech_FI_UsaRelatorioGerencialMFD_32(Texto);
 
-        public static int Bematech_FI_ValorFormaPagamentoMFD(string Forma, string ValorForma)
-            => Bematech_FI_ValorFormaPagamentoMFD_32(Forma, ValorForma);
+        public static int Bematech_FI_ValorFormaPagamentoMFD(string Forma, ref string ValorForma)
+            => Bematech_FI_ValorFormaPagamentoMFD_32(Forma, ref ValorForma);
 
-        public static int Bematech_FI_ValorTotalizadorNaoFiscalMFD(string Totalizador, string ValorTotalizador)
-            => Bematech_FI_ValorTotalizadorNaoFiscalMFD_32(Totalizador, ValorTotalizador);
+        public static int Bematech_FI_ValorTotalizadorNaoFiscalMFD(string Totalizador, ref string ValorTotalizador)
+            => Bematech_FI_ValorTotalizadorNaoFiscalMFD_32(Totalizador, ref ValorTotalizador);
 
         public static int Bematech_FI_VerificaEstadoImpressoraMFD(ref int ACK, ref int ST1, ref int ST2, ref int ST3)
             => Bematech_FI_VerificaEstadoImpressoraMFD_32(ref ACK, ref ST1, ref ST2, ref ST3);
@@ -1118,17 +1121,17 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_VerificaFormasPagamentoMFD(ref string FormasPagamento)
             => Bematech_FI_VerificaFormasPagamentoMFD_32(ref FormasPagamento);
 
-        public static int Bematech_FI_VerificaRecebimentoNaoFiscalMFD(string Recebimentos)
-            => Bematech_FI_VerificaRecebimentoNaoFiscalMFD_32(Recebimentos);
+        public static int Bematech_FI_VerificaRecebimentoNaoFiscalMFD(ref string Recebimentos)
+            => Bematech_FI_VerificaRecebimentoNaoFiscalMFD_32(ref Recebimentos);
 
-        public static int Bematech_FI_VerificaRelatorioGerencialMFD(string Relatorios)
-            => Bematech_FI_VerificaRelatorioGerencialMFD_32(Relatorios);
+        public static int Bematech_FI_VerificaRelatorioGerencialMFD(ref string Relatorios)
+            => Bematech_FI_VerificaRelatorioGerencialMFD_32(ref Relatorios);
 
-        public static int Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD(string Totalizadores)
-            => Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD_32(Totalizadores);
+        public static int Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD(ref string Totalizadores)
+            => Bematech_FI_VerificaTotalizadoresNaoFiscaisMFD_32(ref Totalizadores);
 
-        public static int Bematech_FI_VerificaTotalizadoresParciaisMFD(string Totalizadores)
-            => Bematech_FI_VerificaTotalizadoresParciaisMFD_32(Totalizadores);
+        public static int Bematech_FI_VerificaTotalizadoresParciaisMFD(ref string Totalizadores)
+            => Bematech_FI_VerificaTotalizadoresParciaisMFD_32(ref Totalizadores);
 
         public static int Bematech_FI_VersaoFirmwareMFD(ref string VersaoFirmware)
             => Bematech_FI_VersaoFirmwareMFD_32(ref VersaoFirmware);

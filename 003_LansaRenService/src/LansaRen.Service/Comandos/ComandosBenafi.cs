@@ -250,6 +250,7 @@ namespace LansaRen.Service.Comandos
         public ErroReturn BEMATECH_Config_Totalizador_NaoFiscal(string pszPosicao, string pszDescricao, ref int pdwNumeroTotalizador)
         {
             var posicao = Convert.ToInt32(pszPosicao);
+            pdwNumeroTotalizador = posicao;
             return TrataReturnId(InterfaceBemafi.Bematech_FI_NomeiaTotalizadorNaoSujeitoIcms(posicao, pszDescricao));
         }
 

@@ -48,9 +48,8 @@ namespace LansaRen.Service.Util
                 var keyEncoding = Encoding.UTF8;
                 var cnpjsBytes = keyEncoding.GetBytes(cnpjs);
 
-                var rsa = new RSACryptoServiceProvider();
-                rsa.FromXmlString(certificadoSelecionado.PrivateKey.ToXmlString(true));
-                var signerBytes = rsa.SignData(cnpjsBytes, CryptoConfig.MapNameToOID("SHA256"));
+                var rsa = certificadoSelecionado.GetRSAPrivateKey();
+                var signerBytes = rsa.SignData(cnpjsBytes, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
                 var assinaturaRetorno = Convert.ToBase64String(signerBytes);
                 return assinaturaRetorno;
             }
