@@ -248,7 +248,9 @@ int Bematech_FI_VerificaRelatorioGerencialMFD(char *Relatorios)
 int Bematech_FI_ValorTotalizadorNaoFiscalMFD(const char *Totalizador, char *ValorTotalizador)
 {
     int i;
-    for (i = 0; porta_aberta && i < MAX_NOMES; i++)
+    if (!porta_aberta)
+        return BEMATECH(0);
+    for (i = 0; i < MAX_NOMES; i++)
         if (totalizadores[i][0] && strcmp(totalizadores[i], Totalizador) == 0) {
             sprintf(ValorTotalizador, "%014d", 0);
             return BEMATECH(1);
