@@ -5,6 +5,6 @@ namespace LansaRen.Domain.Interfaces.Service
     public interface INfceServices : IServiceBase<NFCe>
     {
         NFCe Get();
-        void UpdateNfce(NFCe nfceVirtual);
+        void UpdateNfce(NFCe nFCe);
     }
 }
