@@ -1,7 +1,6 @@
 using LansaRen.Application.Interface;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Interfaces.Service;
-using LansaRen.Domain.Services;
 
 namespace LansaRen.Application
 {

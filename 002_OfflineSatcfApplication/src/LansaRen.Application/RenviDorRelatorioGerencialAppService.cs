@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using LansaRen.Application.Interface;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Interfaces.Service;
-using LansaRen.Domain.Services;
 
 namespace LansaRen.Application
 {

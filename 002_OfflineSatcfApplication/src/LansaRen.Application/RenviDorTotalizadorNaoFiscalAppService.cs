@@ -2,15 +2,14 @@ using System.Collections.Generic;
 using LansaRen.Application.Interface;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Interfaces.Service;
-using LansaRen.Domain.Services;
 
 namespace LansaRen.Application
 {
     public class RenviDorTotalizadorNaoFiscalAppService : AppServiceBase<RenviDorTotalizadorNaoFiscal>, IRenviDorTotalizadorNaoFiscalAppService
     {
-        private readonly RenviDorTotalizadorNaoFiscalService _renviDorTotalizadorNaoFiscalService;
+        private readonly IRenviDorTotalizadorNaoFiscalService _renviDorTotalizadorNaoFiscalService;
 
-        public RenviDorTotalizadorNaoFiscalAppService(RenviDorTotalizadorNaoFiscalService renviDorTotalizadorNaoFiscalService)
+        public RenviDorTotalizadorNaoFiscalAppService(IRenviDorTotalizadorNaoFiscalService renviDorTotalizadorNaoFiscalService)
             : base(renviDorTotalizadorNaoFiscalService)
         {
             _renviDorTotalizadorNaoFiscalService = renviDorTotalizadorNaoFiscalService;
