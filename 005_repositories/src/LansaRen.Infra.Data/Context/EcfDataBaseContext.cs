@@ -14,9 +14,9 @@ namespace LansaRen.Infra.Data.Context
     {
         private readonly OdbcConnection _dbConnection;
 
-        public EcfDataBaseContext(string patchDataBaseEcf)
+        public EcfDataBaseContext(string stringDeConexao)
         {
-            _dbConnection = new OdbcConnection(patchDataBaseEcf);
+            _dbConnection = new OdbcConnection(stringDeConexao);
         }
 
         public void UpdateTables()
@@ -29,8 +29,8 @@ namespace LansaRen.Infra.Data.Context
             RepairTables();
 
             UpdateRenviDor();
-            UpdatePedenciaGeralSistema();
-            UpdataGeralSistema();
+            UpdatePendenciaGeralSistema();
+            UpdateGeralSistema();
             UpdateReg02();
             UpdateReg04();
             UpdateReg05();
@@ -80,7 +80,7 @@ namespace LansaRen.Infra.Data.Context
             RepairDataBaseTable("vartemp");
         }
 
-        private void UpdatePedenciaGeralSistema()
+        private void UpdatePendenciaGeralSistema()
         {
             OpenConnection();
             var sbs = new StringBuilder();
@@ -99,7 +99,7 @@ namespace LansaRen.Infra.Data.Context
             }
         }
 
-        private void UpdataGeralSistema()
+        private void UpdateGeralSistema()
         {
             OpenConnection();
             var sbs = new StringBuilder();
@@ -1472,7 +1472,7 @@ namespace LansaRen.Infra.Data.Context
 
         public RenviDorModelConfig SelectRenviDor()
         {
-            var jrConfig = new RenviDorModelConfig();
+            var renviDor = new RenviDorModelConfig();
 
             OpenConnection();
 
@@ -1482,123 +1482,123 @@ namespace LansaRen.Infra.Data.Context
 
             while (reader.Read())
             {
-                jrConfig.ChaveUnicaDoSistema =
+                renviDor.ChaveUnicaDoSistema =
                     Convert.ToString(reader.GetString(reader.GetOrdinal("ChaveUnicaDoSistema")));
-                jrConfig.ModoDeOperacaoDavPreVenda = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDavPreVenda")));
-                jrConfig.ModoDeOperacaoRestaurante = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestaurante")));
-                jrConfig.ModoDeOperacaoRestauranteFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestauranteFullTouch")));
-                jrConfig.ModoDeOperacaoFastFood = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFood")));
-                jrConfig.ModoDeOperacaoFastFoodFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodFullTouch")));
-                jrConfig.ModoDeOperacaoDiskPizza = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDiskPizza")));
-                jrConfig.ModoDeOperacaoFastFoodDuasTelas = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelas")));
-                jrConfig.ModoDeOperacaoFastFoodDuasTelasTextoMenssagem = Convert.ToString(reader.GetString(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelasTextoMenssagem")));
+                renviDor.ModoDeOperacaoDavPreVenda = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDavPreVenda")));
+                renviDor.ModoDeOperacaoRestaurante = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestaurante")));
+                renviDor.ModoDeOperacaoRestauranteFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestauranteFullTouch")));
+                renviDor.ModoDeOperacaoFastFood = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFood")));
+                renviDor.ModoDeOperacaoFastFoodFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodFullTouch")));
+                renviDor.ModoDeOperacaoDiskPizza = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDiskPizza")));
+                renviDor.ModoDeOperacaoFastFoodDuasTelas = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelas")));
+                renviDor.ModoDeOperacaoFastFoodDuasTelasTextoMenssagem = Convert.ToString(reader.GetString(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelasTextoMenssagem")));
 
-                jrConfig.Reforco = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasReforco")));
-                jrConfig.Sangria = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasSangria")));
-                jrConfig.SubTotal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasSubTotal")));
-                jrConfig.CancelarItem = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarItem")));
-                jrConfig.CancelarCupom = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarCupom")));
-                jrConfig.DescontoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoPorcento")));
-                jrConfig.DescontoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoReal")));
-                jrConfig.AcrescimoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoPorcento")));
-                jrConfig.AcrescimoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoReal")));
-                jrConfig.Multiplicacao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasMultiplicacao")));
-                jrConfig.Funcao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasFuncao")));
-                jrConfig.PatchCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCartao")));
-                jrConfig.PatchCheque = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCheque")));
-                jrConfig.ImpressoraFiscal = Convert.ToString(reader.GetString(reader.GetOrdinal("ImpressoraFiscalNome")));
-                jrConfig.VelocidadeImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalVelocidade")));
-                jrConfig.SerialImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalSerial")));
-                jrConfig.Balança = Convert.ToString(reader.GetString(reader.GetOrdinal("BalancaNome")));
-                jrConfig.VelocidadeBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaVelocidade")));
-                jrConfig.SerialImpressoraBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaSerial")));
-                jrConfig.DigitoVerificadorBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaPeso")));
-                jrConfig.QuantidadeDecimalBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeDecimalBalancaPeso")));
-                jrConfig.QuantidadeOuValorBalancaCodigo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("QuantidadeOuValorBalancaCodigo")));
-                jrConfig.DigitoVerificadorBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaCodigo")));
-                jrConfig.QuantidadeCasasDecimaisBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeCasasDecimaisBalancaCodigo")));
-                jrConfig.LeitorSerial = Convert.ToString(reader.GetString(reader.GetOrdinal("LeitorSerialNome")));
-                jrConfig.VelocidadeLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialVelocidade")));
-                jrConfig.SerialLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialSerial")));
-                jrConfig.SenhaSistema = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaSistema")));
-                jrConfig.SenhaCE = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaCE")));
-                jrConfig.SenhaAberturaReducao = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaAberturaReducao")));
-                jrConfig.SenhaDescAcres = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaDescontoAscrescimo")));
-                jrConfig.HabilitarMouse = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitarMouse")));
-                jrConfig.BloqueioSaldo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioSaldo")));
-                jrConfig.BloqueioAtraso = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioAtraso")));
-                jrConfig.LimitaValor = Convert.ToDecimal(reader.GetString(reader.GetOrdinal("LimitaValor")), CultureInfo.InvariantCulture);
-                jrConfig.NrPdv = Convert.ToInt32(reader.GetString(reader.GetOrdinal("NrPDV")));
-                jrConfig.GSNConnection = Convert.ToString(reader.GetString(reader.GetOrdinal("DataBaseConnection")));
-                jrConfig.NomeImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal1")));
-                jrConfig.PathImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal1")));
-                jrConfig.NomeImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal2")));
-                jrConfig.PathImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal2")));
-                jrConfig.NomeImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal3")));
-                jrConfig.PathImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal3")));
-                jrConfig.NomeImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal4")));
-                jrConfig.PathImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal4")));
-                jrConfig.NomeImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal5")));
-                jrConfig.PathImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal5")));
-                jrConfig.FastFoodLarguraPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipal")));
-                jrConfig.FastFoodAlturaPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipal")));
-                jrConfig.FastFoodQuantidadePrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipal")));
-                jrConfig.FastFoodLarguraPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipalProdutos")));
-                jrConfig.FastFoodAlturaPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipalProdutos")));
-                jrConfig.FastFoodQuantidadePrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipalProdutos")));
-                jrConfig.RealizarImpressaoCozinhaJuntoComCupom = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaJuntoComCupom")));
-                jrConfig.RealizouAtualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizouAtualizacao")));
-                jrConfig.MultiplosGarcons = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MultiplosGarcons")));
-                jrConfig.AtivarTelasDre = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivarTelasDre")));
-                jrConfig.ComissaoVendedores = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ComissaoVendedores")));
-                jrConfig.CasasDecimaisDataModelProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("CasasDecimaisDataModelProdutos")));
-                jrConfig.RealizarImpressaoDoisDavs = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDoisDavs")));
-                jrConfig.RealizarImpressaoFastFoodNumeroNaCozinha = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoFastFoodNumeroNaCozinha")));
-                jrConfig.RealizarAberturaDaGavetaDinheiro = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarAberturaDaGavetaDinheiro")));
-                jrConfig.RealizarleituraMesaFichaPorAlphanumerico = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarleituraMesaFichaPorAlphanumerico")));
-                jrConfig.RealizarEnvioAoFiscoRz = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoRz")));
-                jrConfig.RealizarEnvioAoFiscoEstoque = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoEstoque")));
-                jrConfig.DataReferenciaEnvioAoFiscoEstoque = Convert.ToDateTime(reader.GetDate(reader.GetOrdinal("DataReferenciaEnvioAoFiscoEstoque")));
-                jrConfig.FastFoodComImagensOuSem = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("FastFoodComImagensOuSem")));
-                jrConfig.VisualizaValor = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("VisualizaValor")));
-                jrConfig.DescricaoDaImpressaoDoCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("DescricaoDaImpressaoDoCartao")));
-                jrConfig.CaminhoPathWebServiceProcessaSistema =
+                renviDor.Reforco = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasReforco")));
+                renviDor.Sangria = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasSangria")));
+                renviDor.SubTotal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasSubTotal")));
+                renviDor.CancelarItem = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarItem")));
+                renviDor.CancelarCupom = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarCupom")));
+                renviDor.DescontoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoPorcento")));
+                renviDor.DescontoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoReal")));
+                renviDor.AcrescimoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoPorcento")));
+                renviDor.AcrescimoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoReal")));
+                renviDor.Multiplicacao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasMultiplicacao")));
+                renviDor.Funcao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasFuncao")));
+                renviDor.PatchCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCartao")));
+                renviDor.PatchCheque = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCheque")));
+                renviDor.ImpressoraFiscal = Convert.ToString(reader.GetString(reader.GetOrdinal("ImpressoraFiscalNome")));
+                renviDor.VelocidadeImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalVelocidade")));
+                renviDor.SerialImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalSerial")));
+                renviDor.Balança = Convert.ToString(reader.GetString(reader.GetOrdinal("BalancaNome")));
+                renviDor.VelocidadeBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaVelocidade")));
+                renviDor.SerialImpressoraBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaSerial")));
+                renviDor.DigitoVerificadorBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaPeso")));
+                renviDor.QuantidadeDecimalBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeDecimalBalancaPeso")));
+                renviDor.QuantidadeOuValorBalancaCodigo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("QuantidadeOuValorBalancaCodigo")));
+                renviDor.DigitoVerificadorBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaCodigo")));
+                renviDor.QuantidadeCasasDecimaisBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeCasasDecimaisBalancaCodigo")));
+                renviDor.LeitorSerial = Convert.ToString(reader.GetString(reader.GetOrdinal("LeitorSerialNome")));
+                renviDor.VelocidadeLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialVelocidade")));
+                renviDor.SerialLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialSerial")));
+                renviDor.SenhaSistema = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaSistema")));
+                renviDor.SenhaCE = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaCE")));
+                renviDor.SenhaAberturaReducao = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaAberturaReducao")));
+                renviDor.SenhaDescAcres = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaDescontoAscrescimo")));
+                renviDor.HabilitarMouse = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitarMouse")));
+                renviDor.BloqueioSaldo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioSaldo")));
+                renviDor.BloqueioAtraso = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioAtraso")));
+                renviDor.LimitaValor = Convert.ToDecimal(reader.GetString(reader.GetOrdinal("LimitaValor")), CultureInfo.InvariantCulture);
+                renviDor.NrPdv = Convert.ToInt32(reader.GetString(reader.GetOrdinal("NrPDV")));
+                renviDor.GSNConnection = Convert.ToString(reader.GetString(reader.GetOrdinal("DataBaseConnection")));
+                renviDor.NomeImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal1")));
+                renviDor.PathImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal1")));
+                renviDor.NomeImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal2")));
+                renviDor.PathImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal2")));
+                renviDor.NomeImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal3")));
+                renviDor.PathImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal3")));
+                renviDor.NomeImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal4")));
+                renviDor.PathImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal4")));
+                renviDor.NomeImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal5")));
+                renviDor.PathImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal5")));
+                renviDor.FastFoodLarguraPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipal")));
+                renviDor.FastFoodAlturaPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipal")));
+                renviDor.FastFoodQuantidadePrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipal")));
+                renviDor.FastFoodLarguraPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipalProdutos")));
+                renviDor.FastFoodAlturaPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipalProdutos")));
+                renviDor.FastFoodQuantidadePrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipalProdutos")));
+                renviDor.RealizarImpressaoCozinhaJuntoComCupom = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaJuntoComCupom")));
+                renviDor.RealizouAtualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizouAtualizacao")));
+                renviDor.MultiplosGarcons = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MultiplosGarcons")));
+                renviDor.AtivarTelasDre = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivarTelasDre")));
+                renviDor.ComissaoVendedores = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ComissaoVendedores")));
+                renviDor.CasasDecimaisDataModelProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("CasasDecimaisDataModelProdutos")));
+                renviDor.RealizarImpressaoDoisDavs = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDoisDavs")));
+                renviDor.RealizarImpressaoFastFoodNumeroNaCozinha = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoFastFoodNumeroNaCozinha")));
+                renviDor.RealizarAberturaDaGavetaDinheiro = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarAberturaDaGavetaDinheiro")));
+                renviDor.RealizarleituraMesaFichaPorAlphanumerico = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarleituraMesaFichaPorAlphanumerico")));
+                renviDor.RealizarEnvioAoFiscoRz = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoRz")));
+                renviDor.RealizarEnvioAoFiscoEstoque = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoEstoque")));
+                renviDor.DataReferenciaEnvioAoFiscoEstoque = Convert.ToDateTime(reader.GetDate(reader.GetOrdinal("DataReferenciaEnvioAoFiscoEstoque")));
+                renviDor.FastFoodComImagensOuSem = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("FastFoodComImagensOuSem")));
+                renviDor.VisualizaValor = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("VisualizaValor")));
+                renviDor.DescricaoDaImpressaoDoCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("DescricaoDaImpressaoDoCartao")));
+                renviDor.CaminhoPathWebServiceProcessaSistema =
                     Convert.ToString(reader.GetString(reader.GetOrdinal("CaminhoPathWebServiceProcessaSistema")));
-                jrConfig.HabilitaWebServiceProcessaSistema =
+                renviDor.HabilitaWebServiceProcessaSistema =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitaWebServiceProcessaSistema")));
-                jrConfig.MostrarCamposGarcon =
+                renviDor.MostrarCamposGarcon =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MostrarCamposGarcon")));
-                jrConfig.RealizaDescontoAcrescimoDavPreVenda =
+                renviDor.RealizaDescontoAcrescimoDavPreVenda =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizaDescontoAcrescimoDavPreVenda")));
-                jrConfig.RealizaLeituraSubTotalImpressoraOuNao =
+                renviDor.RealizaLeituraSubTotalImpressoraOuNao =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizaLeituraSubTotalImpressoraOuNao")));
-                jrConfig.RealizarTdmNoFinalComRzSimOuNao =
+                renviDor.RealizarTdmNoFinalComRzSimOuNao =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarTdmNoFinalComRzSimOuNao")));
-                jrConfig.RealizarBloqueioDescontoAcrescimoAposDavPrevenda =
+                renviDor.RealizarBloqueioDescontoAcrescimoAposDavPrevenda =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarBloqueioDescontoAcrescimoAposDavPrevenda")));
-                jrConfig.RealizarImpressaoDuasViasNaImpressoraFiscal =
+                renviDor.RealizarImpressaoDuasViasNaImpressoraFiscal =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDuasViasNaImpressoraFiscal")));
-                jrConfig.RealizarImpressaoCozinhaNaImpressoraFiscal =
+                renviDor.RealizarImpressaoCozinhaNaImpressoraFiscal =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaNaImpressoraFiscal")));
-                jrConfig.RealizarImpressaoCozinhaNaImpressoraNaoFiscal =
+                renviDor.RealizarImpressaoCozinhaNaImpressoraNaoFiscal =
                     Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaNaImpressoraNaoFiscal")));
-                jrConfig.IpSitef = Convert.ToString(reader.GetString(reader.GetOrdinal("IpSitef")));
-                jrConfig.IdLoja = Convert.ToString(reader.GetString(reader.GetOrdinal("IdLoja")));
-                jrConfig.IdTerminal = Convert.ToString(reader.GetString(reader.GetOrdinal("IdTerminal")));
-                jrConfig.ParametrosAdicionais = Convert.ToString(reader.GetString(reader.GetOrdinal("ParametrosAdicionais")));
-                jrConfig.AtivaSiTef = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivaSiTef")));
-                jrConfig.ModoDeOperacaoSupermercado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoSupermercado")));
-                jrConfig.DavsPrevendasComListaDeVisualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("DavsPrevendasComListaDeVisualizacao")));
+                renviDor.IpSitef = Convert.ToString(reader.GetString(reader.GetOrdinal("IpSitef")));
+                renviDor.IdLoja = Convert.ToString(reader.GetString(reader.GetOrdinal("IdLoja")));
+                renviDor.IdTerminal = Convert.ToString(reader.GetString(reader.GetOrdinal("IdTerminal")));
+                renviDor.ParametrosAdicionais = Convert.ToString(reader.GetString(reader.GetOrdinal("ParametrosAdicionais")));
+                renviDor.AtivaSiTef = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivaSiTef")));
+                renviDor.ModoDeOperacaoSupermercado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoSupermercado")));
+                renviDor.DavsPrevendasComListaDeVisualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("DavsPrevendasComListaDeVisualizacao")));
             }
 
             CloseConnection();
 
-            return jrConfig;
+            return renviDor;
         }
 
         public IEnumerable<RenviDorMeioDePagamento> SelectRenviDorMeioDePagamento()
         {
-            var jrConfig = new List<RenviDorMeioDePagamento>();
+            var meiosDePagamento = new List<RenviDorMeioDePagamento>();
 
             OpenConnection();
 
@@ -1617,17 +1617,17 @@ namespace LansaRen.Infra.Data.Context
                     MeioDePagamentoAtivado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("PagamentoAtivado")))
                 };
 
-                jrConfig.Add(mp);
+                meiosDePagamento.Add(mp);
             }
 
             CloseConnection();
 
-            return jrConfig;
+            return meiosDePagamento;
         }
 
         public IEnumerable<RenviDorRelatorioGerencial> SelectRenviDorRelatorioGerencial()
         {
-            var jrConfig = new List<RenviDorRelatorioGerencial>();
+            var relatoriosGerenciais = new List<RenviDorRelatorioGerencial>();
 
             OpenConnection();
 
@@ -1645,17 +1645,17 @@ namespace LansaRen.Infra.Data.Context
                     RelatorioGerencialAtivado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RelatorioGerencialAtivado")))
                 };
 
-                jrConfig.Add(rg);
+                relatoriosGerenciais.Add(rg);
             }
 
             CloseConnection();
 
-            return jrConfig;
+            return relatoriosGerenciais;
         }
 
         public IEnumerable<RenviDorTotalizadorNaoFiscal> SelectRenviDorTotalizadorNaoFiscal()
         {
-            var jrConfig = new List<RenviDorTotalizadorNaoFiscal>();
+            var totalizadoresNaoFiscais = new List<RenviDorTotalizadorNaoFiscal>();
 
             OpenConnection();
 
@@ -1673,12 +1673,12 @@ namespace LansaRen.Infra.Data.Context
                     TotalizadorNaoFiscalAtivado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("TotalizadoresNaoFiscaisAtivado")))
                 };
 
-                jrConfig.Add(tnf);
+                totalizadoresNaoFiscais.Add(tnf);
             }
 
             CloseConnection();
 
-            return jrConfig;
+            return totalizadoresNaoFiscais;
         }
 
         public void UpdateRenviDor(RenviDorModelConfig renviDor)
@@ -1868,7 +1868,7 @@ namespace LansaRen.Infra.Data.Context
 
         public void UpdateRenviDorMeioDePagamento(IList<RenviDorMeioDePagamento> renviDorMeioDePagamentos)
         {
-            var jrConfig = new List<RenviDorMeioDePagamento>();
+            var meiosDePagamentoGravados = new List<RenviDorMeioDePagamento>();
 
             OpenConnection();
 
@@ -1887,7 +1887,7 @@ namespace LansaRen.Infra.Data.Context
                     MeioDePagamentoAtivado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("PagamentoAtivado")))
                 };
 
-                jrConfig.Add(mp);
+                meiosDePagamentoGravados.Add(mp);
             }
 
 
@@ -1895,7 +1895,7 @@ namespace LansaRen.Infra.Data.Context
 
             foreach (var renviDorMeioDePagamento in renviDorMeioDePagamentos)
             {
-                if (jrConfig.Exists(x => x.MeioDePagamentoId == renviDorMeioDePagamento.MeioDePagamentoId))
+                if (meiosDePagamentoGravados.Exists(x => x.MeioDePagamentoId == renviDorMeioDePagamento.MeioDePagamentoId))
                 {
                     sb = new StringBuilder();
 

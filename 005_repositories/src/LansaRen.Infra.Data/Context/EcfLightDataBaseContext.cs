@@ -14,12 +14,12 @@ namespace LansaRen.Infra.Data.Context
         readonly OdbcConnection _dbConnection;
 
         #region JrSistema
-        public EcfLightDataBaseContext(string patchDataBaseEcf)
+        public EcfLightDataBaseContext(string stringDeConexao)
         {
-            _dbConnection = new OdbcConnection(patchDataBaseEcf);
+            _dbConnection = new OdbcConnection(stringDeConexao);
         }
 
-        public ConfiguraEcfLight SelectRenviDor()
+        public ConfiguraEcfLight SelectConfiguraEcfLight()
         {
 
             //instanciando o objeto que vai receber a configuração
@@ -69,18 +69,18 @@ namespace LansaRen.Infra.Data.Context
                 configuraEcfLight.FinalizadoraAtalho13 = Convert.ToString(reader.GetString(reader.GetOrdinal("TeclaFinal_13")));  //finalizadora_13
                 configuraEcfLight.FinalizadoraAtalho14 = Convert.ToString(reader.GetString(reader.GetOrdinal("TeclaFinal_14")));  //finalizadora_14
                 configuraEcfLight.FinalizadoraAtalho15 = Convert.ToString(reader.GetString(reader.GetOrdinal("TeclaFinal_15")));  //finalizadora_15
-                configuraEcfLight.TeclaSubTotal = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaSubTotal")));
-                configuraEcfLight.TeclaAntes = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaAntes")));
-                configuraEcfLight.TeclaLimpa = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaLimpa")));
-                configuraEcfLight.TeclaDescParc = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaDescPerc")));
-                configuraEcfLight.TeclaDescValor = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaDescValor")));
-                configuraEcfLight.TeclaCancela = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaCancela")));
-                configuraEcfLight.TeclaValor = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaValor")));
-                configuraEcfLight.TeclaAcresParc = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaAcresPerc")));
-                configuraEcfLight.TeclaAcresValor = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaAcresValor")));
+                configuraEcfLight.TeclaSubTotal = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaSubTotal")));
+                configuraEcfLight.TeclaAntes = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaAntes")));
+                configuraEcfLight.TeclaLimpa = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaLimpa")));
+                configuraEcfLight.TeclaDescParc = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaDescPerc")));
+                configuraEcfLight.TeclaDescValor = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaDescValor")));
+                configuraEcfLight.TeclaCancela = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaCancela")));
+                configuraEcfLight.TeclaValor = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaValor")));
+                configuraEcfLight.TeclaAcresParc = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaAcresPerc")));
+                configuraEcfLight.TeclaAcresValor = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaAcresValor")));
                 configuraEcfLight.PossuiTeclado = Convert.ToBoolean(reader.GetInt32(reader.GetOrdinal("PossuiTeclado")));
-                configuraEcfLight.TeclaFuncao = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaFuncao")));
-                configuraEcfLight.TeclaMultiplica = (int)Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaMultiplica")));
+                configuraEcfLight.TeclaFuncao = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaFuncao")));
+                configuraEcfLight.TeclaMultiplica = Convert.ToInt16(reader.GetInt16(reader.GetOrdinal("TeclaMultiplica")));
                 configuraEcfLight.LimitaValor = Convert.ToString(reader.GetDecimal(reader.GetOrdinal("LimitadorValor")));
                 configuraEcfLight.TefDiretorio = Convert.ToString(reader.GetString(reader.GetOrdinal("DirTefDiscado")));
                 configuraEcfLight.BalancaSemDigito = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaSemDigito")));

@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Interfaces.Repositories;
 

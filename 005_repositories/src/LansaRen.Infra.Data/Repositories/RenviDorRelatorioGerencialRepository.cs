@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Interfaces.Repositories;
 

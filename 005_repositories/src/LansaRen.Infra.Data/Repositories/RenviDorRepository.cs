@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using LansaRen.Domain.Entities;
 using LansaRen.Domain.Interfaces.Repositories;
 
@@ -28,7 +27,7 @@ namespace LansaRen.Infra.Data.Repositories
         }
         public ConfiguraEcfLight GetEcfLight()
         {
-            return EcfLightDataBaseContext.SelectRenviDor();
+            return EcfLightDataBaseContext.SelectConfiguraEcfLight();
         }
     }
 
