@@ -278,7 +278,7 @@ namespace LansaRen.Service.Comandos
         static extern int Bematech_FI_InicioFimCOOsMFD_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string cooInicial, [MarshalAs(UnmanagedType.VBByRefStr)] ref string cooFinal);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_VerificaZPendente", CallingConvention = CallingConvention.StdCall)]
-        static extern int Bematech_FI_VerificaZPendente_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string reduzaoZp);
+        static extern int Bematech_FI_VerificaZPendente_32([MarshalAs(UnmanagedType.VBByRefStr)] ref string reducaoZPendente);
 
         [DllImport(Patch, EntryPoint = "Bematech_FI_DownloadMF", CallingConvention = CallingConvention.StdCall)]
         static extern int Bematech_FI_DownloadMF_32(string pszArquivoSaida);
@@ -752,7 +752,7 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FI_MinutosLigada(ref string Minutos) => Bematech_FI_MinutosLigada_32(ref Minutos);
 
-        public static int Bematech_FI_ModeloImpressora(ref string Minutos) => Bematech_FI_ModeloImpressora_32(ref Minutos);
+        public static int Bematech_FI_ModeloImpressora(ref string Modelo) => Bematech_FI_ModeloImpressora_32(ref Modelo);
 
         public static int Bematech_FI_MinutosImprimindo(ref string Minutos) => Bematech_FI_MinutosImprimindo_32(ref Minutos);
 
@@ -760,7 +760,7 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FI_NumeroCaixa(ref string NumeroCaixa) => Bematech_FI_NumeroCaixa_32(ref NumeroCaixa);
 
-        public static int Bematech_FI_NumeroCupom(ref string NumeroCaixa) => Bematech_FI_NumeroCupom_32(ref NumeroCaixa);
+        public static int Bematech_FI_NumeroCupom(ref string NumeroCupom) => Bematech_FI_NumeroCupom_32(ref NumeroCupom);
 
         public static int Bematech_FI_NumeroCuponsCancelados(ref string NumeroCancelamentos) => Bematech_FI_NumeroCuponsCancelados_32(ref NumeroCancelamentos);
 
@@ -828,7 +828,7 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FI_DownloadMFD(string pszArquivoSaida, string cTipoDownload, string cDadoInicial, string cDadoFinal, string cUsuario) => Bematech_FI_DownloadMFD_32(pszArquivoSaida, cTipoDownload, cDadoInicial, cDadoFinal, cUsuario);
 
-        public static int Bematech_FI_FormatoDadosMF(string mfiscalMF, string pszArquivoSaida, string p2, string p3, string p4, string pszInicio, string pszFinal) => Bematech_FI_FormatoDadosMF_32(mfiscalMF, pszArquivoSaida, p2, p3, p4, pszInicio, pszFinal);
+        public static int Bematech_FI_FormatoDadosMF(string cArquivoOrigem, string cDestino, string cFormatoDados, string cTipoLeitura, string cTipoDownload, string pszInicio, string pszFinal) => Bematech_FI_FormatoDadosMF_32(cArquivoOrigem, cDestino, cFormatoDados, cTipoLeitura, cTipoDownload, pszInicio, pszFinal);
 
         public static int Bematech_FI_FormatoDadosMFD(string cArquivoOrigem, string cDestino, string cFormatoDados, string cTipoDownload, string cDadoInicial, string cDadoFinal, string cUsuario) => Bematech_FI_FormatoDadosMFD_32(cArquivoOrigem, cDestino, cFormatoDados, cTipoDownload, cDadoInicial, cDadoFinal, cUsuario);
 
@@ -921,7 +921,7 @@ namespace LansaRen.Service.Comandos
 
         public static int Bematech_FIR_VerificaMemoriaLivre(ref string Bytes) => Bematech_FIR_VerificaMemoriaLivre_32(ref Bytes);
 
-        public static int Bematech_FIR_FechaCupomResumidoRestaurante(string FormaPagamento, string Mensage) => Bematech_FIR_FechaCupomResumidoRestaurante_32(FormaPagamento, Mensage);
+        public static int Bematech_FIR_FechaCupomResumidoRestaurante(string FormaPagamento, string Mensagem) => Bematech_FIR_FechaCupomResumidoRestaurante_32(FormaPagamento, Mensagem);
 
         public static int Bematech_FI_AbreBilhetePassagemMFD(string Embarque, string Destino, string Linha, string Agencia, string Data, string Hora, string Poltrona, string Plataforma, string TipoPassagem)
             => Bematech_FI_AbreBilhetePassagemMFD_32(Embarque, Destino, Linha, Agencia, Data, Hora, Poltrona, Plataforma, TipoPassagem);
@@ -1013,11 +1013,11 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_HabilitaDesabilitaRetornoEstendidoMFD(string FlagRetorno)
             => Bematech_FI_HabilitaDesabilitaRetornoEstendidoMFD_32(FlagRetorno);
 
-        public static int Bematech_FI_VerificaSensorPoucoPapelMFD(ref string zdados)
-            => Bematech_FI_VerificaSensorPoucoPapelMFD_32(ref zdados);
+        public static int Bematech_FI_VerificaSensorPoucoPapelMFD(ref string cFlag)
+            => Bematech_FI_VerificaSensorPoucoPapelMFD_32(ref cFlag);
 
-        public static int Bematech_FI_AtivaDesativaSensorPoucoPapelMFD(string s)
-            => Bematech_FI_AtivaDesativaSensorPoucoPapelMFD_32(s);
+        public static int Bematech_FI_AtivaDesativaSensorPoucoPapelMFD(string cFlag)
+            => Bematech_FI_AtivaDesativaSensorPoucoPapelMFD_32(cFlag);
 
         public static int Bematech_FI_ImprimeChequeMFD(string NumeroBanco, string Valor, string Favorecido, string Cidade, string Data, string Mensagem, string ImpressaoVerso, string Linhas)
             => Bematech_FI_ImprimeChequeMFD_32(NumeroBanco, Valor, Favorecido, Cidade, Data, Mensagem, ImpressaoVerso, Linhas);
@@ -1136,8 +1136,8 @@ namespace LansaRen.Service.Comandos
         public static int Bematech_FI_VersaoFirmwareMFD(ref string VersaoFirmware)
             => Bematech_FI_VersaoFirmwareMFD_32(ref VersaoFirmware);
 
-        public static int Bematech_FI_AcionaGuilhotinaMFD(int corte)
-            => Bematech_FI_AcionaGuilhotinaMFD_32(corte);
+        public static int Bematech_FI_AcionaGuilhotinaMFD(int iTipoCorte)
+            => Bematech_FI_AcionaGuilhotinaMFD_32(iTipoCorte);
 
         #endregion
     }

@@ -1388,12 +1388,12 @@ namespace LansaRen.Service.Comandos {
             return EPSON_Obter_Total_Itens_Vendidos_32(ref pszItens);
         }
 
-        public static int EPSON_Obter_Estado_Memoria_Fiscal(ref string pszItens) {
-            return EPSON_Obter_Estado_Memoria_Fiscal_32(ref pszItens);
+        public static int EPSON_Obter_Estado_Memoria_Fiscal(ref string pszEstado) {
+            return EPSON_Obter_Estado_Memoria_Fiscal_32(ref pszEstado);
         }
 
-        public static int EPSON_Obter_Estado_MFD(ref string pszItens) {
-            return EPSON_Obter_Estado_MFD_32(ref pszItens);
+        public static int EPSON_Obter_Estado_MFD(ref string pszEstado) {
+            return EPSON_Obter_Estado_MFD_32(ref pszEstado);
         }
 
         public static int EPSON_Obter_Total_Leituras_X_Impressas(ref string pszLeituras) {
