@@ -11,11 +11,11 @@ namespace LansaRen.Service
         private readonly ComandosEpsonT900 _comandosEpsonT900;
         private readonly ComandosBenafi _comandosBenafi;
         private readonly ComandosDaruma _comandosDaruma;
-        private const string ImpressoraModelo1 = "EPSON";
-        private const string ImpressoraModelo2 = "EPSONT900";
-        private const string ImpressoraModelo3 = "BEMATECH4200";
-        private const string ImpressoraModelo4 = "BEMATECH2100";
-        private const string ImpressoraModelo5 = "DARUMA";
+        private const string ImpressoraEpson = "EPSON";
+        private const string ImpressoraEpsonT900 = "EPSONT900";
+        private const string ImpressoraBematech4200 = "BEMATECH4200";
+        private const string ImpressoraBematech2100 = "BEMATECH2100";
+        private const string ImpressoraDaruma = "DARUMA";
 
         private readonly RenviDorModelConfig _renviDor;
 
@@ -34,27 +34,27 @@ namespace LansaRen.Service
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     returnSerialPort = _comandosEpson.EPSON_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     returnSerialPort = _comandosEpsonT900.EPSON_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     returnSerialPort = _comandosBenafi.BEMATECH_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     returnSerialPort = _comandosBenafi.BEMATECH_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     returnSerialPort = _comandosDaruma.DARUMA_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
@@ -72,29 +72,29 @@ namespace LansaRen.Service
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     returnSerialPort = _comandosEpson.EPSON_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     returnSerialPort = _comandosEpsonT900.EPSON_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     returnSerialPort = _comandosBenafi.BEMATECH_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     returnSerialPort = _comandosBenafi.BEMATECH_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     returnSerialPort = _comandosDaruma.DARUMA_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
@@ -113,29 +113,29 @@ namespace LansaRen.Service
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     retornoRZ = _comandosEpson.EPSON_RelatorioFiscal_RZEX(System.TimeZoneInfo.Local.IsDaylightSavingTime(DateTime.Now) ? 1 : 0);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     retornoRZ = _comandosEpsonT900.EPSON_RelatorioFiscal_RZEX(System.TimeZoneInfo.Local.IsDaylightSavingTime(DateTime.Now) ? 1 : 0);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
                     break;
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     retornoRZ = _comandosDaruma.DARUMA_RelatorioFiscal_RZEX(System.TimeZoneInfo.Local.IsDaylightSavingTime(DateTime.Now) ? 1 : 0);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
@@ -151,84 +151,84 @@ namespace LansaRen.Service
 
         public string ECFFiscalLeituraX()
         {
-            ErroReturn retornoRZ;
+            ErroReturn retornoLeituraX;
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
-                    retornoRZ = _comandosEpson.EPSON_RelatorioFiscal_LeituraX();
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraEpson:
+                    retornoLeituraX = _comandosEpson.EPSON_RelatorioFiscal_LeituraX();
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
-                    retornoRZ = _comandosEpsonT900.EPSON_RelatorioFiscal_LeituraX();
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraEpsonT900:
+                    retornoLeituraX = _comandosEpsonT900.EPSON_RelatorioFiscal_LeituraX();
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
-                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraBematech4200:
+                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
-                case ImpressoraModelo4:
-                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraBematech2100:
+                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
-                case ImpressoraModelo5:
-                    retornoRZ = _comandosDaruma.DARUMA_RelatorioFiscal_LeituraX();
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraDaruma:
+                    retornoLeituraX = _comandosDaruma.DARUMA_RelatorioFiscal_LeituraX();
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
                 default:
                     throw new NotImplementedException("Impressora não implementada");
             }
 
-            return retornoRZ.MessageReturn;
+            return retornoLeituraX.MessageReturn;
 
         }
 
         public string ECFFiscalSalvarLeituraX()
         {
-            ErroReturn retornoRZ;
+            ErroReturn retornoLeituraX;
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
-                    retornoRZ = _comandosEpson.EPSON_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraEpson:
+                    retornoLeituraX = _comandosEpson.EPSON_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
-                    retornoRZ = _comandosEpsonT900.EPSON_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraEpsonT900:
+                    retornoLeituraX = _comandosEpsonT900.EPSON_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
-                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraBematech4200:
+                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
-                case ImpressoraModelo4:
-                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraBematech2100:
+                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
-                case ImpressoraModelo5:
-                    retornoRZ = _comandosDaruma.DARUMA_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
-                    if (retornoRZ.MessageId != 1)
-                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoRZ.MessageReturn);
+                case ImpressoraDaruma:
+                    retornoLeituraX = _comandosDaruma.DARUMA_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    if (retornoLeituraX.MessageId != 1)
+                        throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
 
                 default:
                     throw new NotImplementedException("Impressora não implementada");
             }
 
-            return retornoRZ.MessageReturn;
+            return retornoLeituraX.MessageReturn;
 
         }
 
@@ -238,7 +238,7 @@ namespace LansaRen.Service
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     retorno = _comandosEpson.EPSON_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
@@ -246,7 +246,7 @@ namespace LansaRen.Service
                             retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     retorno = _comandosEpsonT900.EPSON_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
@@ -254,21 +254,21 @@ namespace LansaRen.Service
                             retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     retorno = _comandosBenafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
                             "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
                             retorno.MessageReturn);
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     retorno = _comandosBenafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
                             "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
                             retorno.MessageReturn);
                     break;
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     retorno = _comandosDaruma.DARUMA_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
@@ -288,29 +288,29 @@ namespace LansaRen.Service
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     retornoGT = _comandosEpson.EPSON_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     retornoGT = _comandosEpsonT900.EPSON_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     retornoGT = _comandosBenafi.BEMATECH_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     retornoGT = _comandosBenafi.BEMATECH_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
                     break;
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     retornoGT = _comandosDaruma.DARUMA_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
@@ -328,29 +328,29 @@ namespace LansaRen.Service
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     retornoDataECF = _comandosEpson.EPSON_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     retornoDataECF = _comandosEpsonT900.EPSON_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     retornoDataECF = _comandosBenafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     retornoDataECF = _comandosBenafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
                     break;                
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     retornoDataECF = _comandosDaruma.DARUMA_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
@@ -368,22 +368,22 @@ namespace LansaRen.Service
         {
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
+                case ImpressoraEpson:
                     horarioDeVerao = _comandosEpson.EPSON_Obter_Estado_Horario_Verao();
                     break;
 
-                case ImpressoraModelo2:
+                case ImpressoraEpsonT900:
                     horarioDeVerao = _comandosEpsonT900.EPSON_Obter_Estado_Horario_Verao();
                     break;
 
-                case ImpressoraModelo3:
+                case ImpressoraBematech4200:
                     horarioDeVerao = _comandosBenafi.BEMATECH_Obter_Estado_Horario_Verao();
                     break;
-                case ImpressoraModelo4:
+                case ImpressoraBematech2100:
                     horarioDeVerao = _comandosBenafi.BEMATECH_Obter_Estado_Horario_Verao();
                     break;
 
-                case ImpressoraModelo5:
+                case ImpressoraDaruma:
                     horarioDeVerao = _comandosDaruma.DARUMA_Obter_Estado_Horario_Verao();
                     break;
 
@@ -396,125 +396,125 @@ namespace LansaRen.Service
 
         public string ECFConfiguraRelatorioGerencial(string pszposicao, string pszReportDescription)
         {
-            ErroReturn retornoDataECF;
+            ErroReturn retorno;
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
-                    retornoDataECF = _comandosEpson.EPSON_Config_Relatorio_Gerencial(pszReportDescription);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraEpson:
+                    retorno = _comandosEpson.EPSON_Config_Relatorio_Gerencial(pszReportDescription);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
-                    retornoDataECF = _comandosEpsonT900.EPSON_Config_Relatorio_Gerencial(pszReportDescription);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraEpsonT900:
+                    retorno = _comandosEpsonT900.EPSON_Config_Relatorio_Gerencial(pszReportDescription);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraBematech4200:
+                    retorno = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
-                case ImpressoraModelo4:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraBematech2100:
+                    retorno = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
-                case ImpressoraModelo5:
-                    retornoDataECF = _comandosDaruma.DARUMA_Config_Relatorio_Gerencial(pszReportDescription);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraDaruma:
+                    retorno = _comandosDaruma.DARUMA_Config_Relatorio_Gerencial(pszReportDescription);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
                 default:
                     throw new NotImplementedException("Impressora não implementada");
             }
 
-            return retornoDataECF.MessageReturn;
+            return retorno.MessageReturn;
         }
 
         public string ECFConfigTotalizadorNaoFiscal(string pszPosicao, string pszDescricao, ref int pdwNumeroTotalizador)
         {
-            ErroReturn retornoDataECF;
+            ErroReturn retorno;
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
-                    retornoDataECF = _comandosEpson.EPSON_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraEpson:
+                    retorno = _comandosEpson.EPSON_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
-                    retornoDataECF = _comandosEpsonT900.EPSON_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraEpsonT900:
+                    retorno = _comandosEpsonT900.EPSON_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraBematech4200:
+                    retorno = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
-                case ImpressoraModelo4:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraBematech2100:
+                    retorno = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
-                case ImpressoraModelo5:
-                    retornoDataECF = _comandosDaruma.DARUMA_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraDaruma:
+                    retorno = _comandosDaruma.DARUMA_Config_Totalizador_NaoFiscal(pszDescricao, ref pdwNumeroTotalizador);
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
                 default:
                     throw new NotImplementedException("Impressora não implementada");
             }
 
-            return retornoDataECF.MessageReturn;
+            return retorno.MessageReturn;
         }
 
         public string ECFConfigHorarioVerao()
         {
-            ErroReturn retornoDataECF;
+            ErroReturn retorno;
 
             switch (_renviDor.ImpressoraFiscal)
             {
-                case ImpressoraModelo1:
-                    retornoDataECF = _comandosEpson.EPSON_Config_Horario_Verao();
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraEpson:
+                    retorno = _comandosEpson.EPSON_Config_Horario_Verao();
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo2:
-                    retornoDataECF = _comandosEpsonT900.EPSON_Config_Horario_Verao();
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraEpsonT900:
+                    retorno = _comandosEpsonT900.EPSON_Config_Horario_Verao();
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
-                case ImpressoraModelo3:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Horario_Verao();
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraBematech4200:
+                    retorno = _comandosBenafi.BEMATECH_Config_Horario_Verao();
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
-                case ImpressoraModelo4:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Config_Horario_Verao();
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraBematech2100:
+                    retorno = _comandosBenafi.BEMATECH_Config_Horario_Verao();
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
-                case ImpressoraModelo5:
-                    retornoDataECF = _comandosDaruma.DARUMA_Config_Horario_Verao();
-                    if (retornoDataECF.MessageId != 1)
-                        throw new Exception(retornoDataECF.MessageReturn);
+                case ImpressoraDaruma:
+                    retorno = _comandosDaruma.DARUMA_Config_Horario_Verao();
+                    if (retorno.MessageId != 1)
+                        throw new Exception(retorno.MessageReturn);
                     break;
 
                 default:
                     throw new NotImplementedException("Impressora não implementada");
             }
 
-            return retornoDataECF.MessageReturn;
+            return retorno.MessageReturn;
 
         }
     }

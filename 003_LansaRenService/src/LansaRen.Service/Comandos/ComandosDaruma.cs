@@ -12,11 +12,6 @@ namespace LansaRen.Service.Comandos
     public class ComandosDaruma
     {
         /// <summary>
-        /// The _text.
-        /// </summary>
-        private string _text = "";
-
-        /// <summary>
         /// The daruma_ serial_ abrir_ porta.
         /// </summary>
         /// <param name="dwVelocidade">
@@ -198,55 +193,55 @@ namespace LansaRen.Service.Comandos
         /// </returns>
         public ErroReturn DARUMA_Obter_Dados_Impressora(ref ObterDadosImpressoraFiscal dadosImpressoraFiscal)
         {
-            var strBuilder = new StringBuilder(20);
-            strBuilder.Length = 20;
+            var numeroSerieMfd = new StringBuilder(20);
+            numeroSerieMfd.Length = 20;
             ErroReturn erroReturn = TrataReturnId(
-                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("77", strBuilder));
+                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("77", numeroSerieMfd));
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);
 
-            var strBuilder2 = new StringBuilder(21);
-            strBuilder2.Length = 21;
+            var numeroSerieMemoriaFiscal = new StringBuilder(21);
+            numeroSerieMemoriaFiscal.Length = 21;
             erroReturn = TrataReturnId(
-                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("78", strBuilder2));
+                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("78", numeroSerieMemoriaFiscal));
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);
 
-            var strBuilder3 = new StringBuilder(7);
-            strBuilder3.Length = 7;
+            var tipoDoEcf = new StringBuilder(7);
+            tipoDoEcf.Length = 7;
             erroReturn = TrataReturnId(
-                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("79", strBuilder3));
+                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("79", tipoDoEcf));
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);
 
-            var strBuilder4 = new StringBuilder(20);
-            strBuilder4.Length = 20;
+            var fabricanteDoEcf = new StringBuilder(20);
+            fabricanteDoEcf.Length = 20;
             erroReturn = TrataReturnId(
-                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("80", strBuilder4));
+                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("80", fabricanteDoEcf));
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);
 
-            var strBuilder5 = new StringBuilder(20);
-            strBuilder5.Length = 20;
+            var modeloDoEcf = new StringBuilder(20);
+            modeloDoEcf.Length = 20;
             erroReturn = TrataReturnId(
-                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("81", strBuilder5));
+                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("81", modeloDoEcf));
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);
 
-            var strBuilder6 = new StringBuilder(6);
-            strBuilder6.Length = 6;
+            var versaoSoftwareBasico = new StringBuilder(6);
+            versaoSoftwareBasico.Length = 6;
 
             erroReturn = TrataReturnId(
-                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("83", strBuilder6));
+                InterfaceDaruma.rRetornarInformacao_ECF_Daruma("83", versaoSoftwareBasico));
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);
 
-            dadosImpressoraFiscal.NumeroSerieMemoriaFiscal = strBuilder2.ToString().Trim();
-            dadosImpressoraFiscal.NumeroSerieMfd = strBuilder.ToString().Trim();
-            dadosImpressoraFiscal.FabricanteDoEcf = strBuilder4.ToString().Trim();
-            dadosImpressoraFiscal.ModeloDoEcf = strBuilder5.ToString().Trim();
-            dadosImpressoraFiscal.TipoDoEcf = strBuilder3.ToString().Trim();
-            dadosImpressoraFiscal.VersaoSoftwareBasico = strBuilder6.ToString().Trim();
+            dadosImpressoraFiscal.NumeroSerieMemoriaFiscal = numeroSerieMemoriaFiscal.ToString().Trim();
+            dadosImpressoraFiscal.NumeroSerieMfd = numeroSerieMfd.ToString().Trim();
+            dadosImpressoraFiscal.FabricanteDoEcf = fabricanteDoEcf.ToString().Trim();
+            dadosImpressoraFiscal.ModeloDoEcf = modeloDoEcf.ToString().Trim();
+            dadosImpressoraFiscal.TipoDoEcf = tipoDoEcf.ToString().Trim();
+            dadosImpressoraFiscal.VersaoSoftwareBasico = versaoSoftwareBasico.ToString().Trim();
 
             return erroReturn;
         }
@@ -320,7 +315,7 @@ namespace LansaRen.Service.Comandos
         {
             var erroReturn = TrataReturnId(
                 InterfaceDaruma.confCadastrarPadrao_ECF_Daruma(
-                    Convert.ToString("RG"), pszReportDescription.Trim()));
+                    "RG", pszReportDescription.Trim()));
 
             if (erroReturn.MessageId != 1)
                 throw new Exception(erroReturn.MessageReturn);

@@ -16,16 +16,16 @@ namespace LansaRen.Service.Util
                 var store = new X509Store(StoreLocation.CurrentUser);
                 store.Open(OpenFlags.ReadOnly);
 
-                var cert1 = store.Certificates;
-                var cert = X509Certificate2UI.SelectFromCollection(cert1, "Certificado(s) Digital(is) disponível(is)", "Selecione o Certificado Digital para uso no aplicativo", X509SelectionFlag.SingleSelection);
+                var certificados = store.Certificates;
+                var selecionados = X509Certificate2UI.SelectFromCollection(certificados, "Certificado(s) Digital(is) disponível(is)", "Selecione o Certificado Digital para uso no aplicativo", X509SelectionFlag.SingleSelection);
 
-                if (cert.Count == 0)
+                if (selecionados.Count == 0)
                 {
                     certificadoSelecionado.Reset();
                 }
                 else
                 {
-                    certificadoSelecionado = cert[0];
+                    certificadoSelecionado = selecionados[0];
                 }
 
                 store.Close();

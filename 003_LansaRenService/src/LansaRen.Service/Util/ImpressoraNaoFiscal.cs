@@ -12,7 +12,7 @@ namespace LansaRen.Service.Util
 
                   if (result == DialogResult.OK)
                   {
-                      return pd.PrinterSettings.PrinterName.ToString();
+                      return pd.PrinterSettings.PrinterName;
                   }
             }
 
