@@ -2,7 +2,7 @@
  * Substituto das impressoras fiscais e das DLLs dos fabricantes (InterfaceEpson.dll, BemaFI32.dll,
  * DarumaFrameWork.dll), que aqui não existem. Uma biblioteca só, copiada com os três nomes: cada
  * cópia carregada é uma impressora. Exporta os pontos de entrada que ComandosEpson,
- * ComandosEpsonT900, ComandosBenafi e ComandosDaruma chamam, e as consultas da InterfaceBemafi que
+ * ComandosEpsonT900, ComandosBemafi e ComandosDaruma chamam, e as consultas da InterfaceBemafi que
  * os testes fazem (modelo, relatórios gerenciais, valor de um totalizador), com o código de retorno
  * de cada fabricante (Epson 0 = sucesso, Bematech 1, Daruma 1).
  * A porta está aberta ou fechada; fechada, todo comando menos abri-la falha. O relógio é o do

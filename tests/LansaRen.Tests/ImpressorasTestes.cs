@@ -92,7 +92,7 @@ namespace LansaRen.Tests
         [Fact]
         public void ConsultasDaBematechChegamAQuemPergunta()
         {
-            var bematech = new ComandosBenafi();
+            var bematech = new ComandosBemafi();
             bematech.BEMATECH_Serial_Abrir_PortaEX();
             bematech.BEMATECH_Config_Relatorio_Gerencial("04", "VENDEDORES");
             var numeroTotalizador = 0;

@@ -9,7 +9,7 @@ namespace LansaRen.Service
     {
         private readonly ComandosEpson _comandosEpson;
         private readonly ComandosEpsonT900 _comandosEpsonT900;
-        private readonly ComandosBenafi _comandosBenafi;
+        private readonly ComandosBemafi _comandosBemafi;
         private readonly ComandosDaruma _comandosDaruma;
         private const string ImpressoraEpson = "EPSON";
         private const string ImpressoraEpsonT900 = "EPSONT900";
@@ -24,7 +24,7 @@ namespace LansaRen.Service
             _renviDor = renviDor;
             _comandosEpson = new ComandosEpson();
             _comandosEpsonT900 = new ComandosEpsonT900();
-            _comandosBenafi = new ComandosBenafi();
+            _comandosBemafi = new ComandosBemafi();
             _comandosDaruma = new ComandosDaruma();
         }
 
@@ -45,12 +45,12 @@ namespace LansaRen.Service
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
                 case ImpressoraBematech4200:
-                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Abrir_PortaEX();
+                    returnSerialPort = _comandosBemafi.BEMATECH_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Abrir_PortaEX();
+                    returnSerialPort = _comandosBemafi.BEMATECH_Serial_Abrir_PortaEX();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 36 - Mensagem = Falha na abertura do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
@@ -85,12 +85,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Fechar_Porta();
+                    returnSerialPort = _comandosBemafi.BEMATECH_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    returnSerialPort = _comandosBenafi.BEMATECH_Serial_Fechar_Porta();
+                    returnSerialPort = _comandosBemafi.BEMATECH_Serial_Fechar_Porta();
                     if (returnSerialPort.MessageId != 1)
                         throw new Exception("FalhaID = 37 - Mensagem = Falha no fechamento do serial. Erro: " + returnSerialPort.MessageReturn);
                     break;
@@ -126,12 +126,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
+                    retornoRZ = _comandosBemafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retornoRZ = _comandosBenafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
+                    retornoRZ = _comandosBemafi.BEMATECH_RelatorioFiscal_RZEX(DateTime.Now);
                     if (retornoRZ.MessageId != 1)
                         throw new Exception("FalhaID = 54 - Mensagem = Falha na redução Z ( Método - ECFReducaoZ ) Erro: " + retornoRZ.MessageReturn);
                     break;
@@ -168,12 +168,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
+                    retornoLeituraX = _comandosBemafi.BEMATECH_RelatorioFiscal_LeituraX();
                     if (retornoLeituraX.MessageId != 1)
                         throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_LeituraX();
+                    retornoLeituraX = _comandosBemafi.BEMATECH_RelatorioFiscal_LeituraX();
                     if (retornoLeituraX.MessageId != 1)
                         throw new Exception("FalhaID = 108 - Falha na leitura X ( Método - ECFFiscalLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
@@ -209,12 +209,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    retornoLeituraX = _comandosBemafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
                     if (retornoLeituraX.MessageId != 1)
                         throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retornoLeituraX = _comandosBenafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
+                    retornoLeituraX = _comandosBemafi.BEMATECH_RelatorioFiscal_Salvar_LeituraX("C:/RenviDor/LOGs/LeituraX.txt");
                     if (retornoLeituraX.MessageId != 1)
                         throw new Exception("FalhaID = 109 - Falha no salvamento da leitura X ( Método - ECFFiscalSalvarLeituraX ) Erro: " + retornoLeituraX.MessageReturn);
                     break;
@@ -255,14 +255,14 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retorno = _comandosBenafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    retorno = _comandosBemafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
                             "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
                             retorno.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retorno = _comandosBenafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
+                    retorno = _comandosBemafi.BEMATECH_Obter_Dados_Impressora(ref dadosImpressoraFiscal);
                     if (retorno.MessageId != 1)
                         throw new Exception(
                             "FalhaID = 116 - Falha na obtenção dos dados da impressora fiscal ( Método - ECfObterDadosImpressoraFiscal ) Erro: " +
@@ -301,12 +301,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retornoGT = _comandosBenafi.BEMATECH_Obter_GT(ref dados);
+                    retornoGT = _comandosBemafi.BEMATECH_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retornoGT = _comandosBenafi.BEMATECH_Obter_GT(ref dados);
+                    retornoGT = _comandosBemafi.BEMATECH_Obter_GT(ref dados);
                     if (retornoGT.MessageId != 1)
                         throw new Exception("FalhaID = 117 - Falha na leitura GT ( Método - ECFGT ) Erro: " + retornoGT.MessageReturn);
                     break;
@@ -341,12 +341,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
+                    retornoDataECF = _comandosBemafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retornoDataECF = _comandosBenafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
+                    retornoDataECF = _comandosBemafi.BEMATECH_Obter_Hora_Relogio(ref dateTime);
                     if (retornoDataECF.MessageId != 1)
                         throw new Exception("FalhaID = 118 - Falha na leitura da data da ECF ( Método - ECFDataECF ) Erro: " + retornoDataECF.MessageReturn);
                     break;                
@@ -377,10 +377,10 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    horarioDeVerao = _comandosBenafi.BEMATECH_Obter_Estado_Horario_Verao();
+                    horarioDeVerao = _comandosBemafi.BEMATECH_Obter_Estado_Horario_Verao();
                     break;
                 case ImpressoraBematech2100:
-                    horarioDeVerao = _comandosBenafi.BEMATECH_Obter_Estado_Horario_Verao();
+                    horarioDeVerao = _comandosBemafi.BEMATECH_Obter_Estado_Horario_Verao();
                     break;
 
                 case ImpressoraDaruma:
@@ -413,12 +413,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retorno = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
+                    retorno = _comandosBemafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
                     if (retorno.MessageId != 1)
                         throw new Exception(retorno.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retorno = _comandosBenafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
+                    retorno = _comandosBemafi.BEMATECH_Config_Relatorio_Gerencial(pszposicao, pszReportDescription);
                     if (retorno.MessageId != 1)
                         throw new Exception(retorno.MessageReturn);
                     break;
@@ -454,12 +454,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retorno = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
+                    retorno = _comandosBemafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
                     if (retorno.MessageId != 1)
                         throw new Exception(retorno.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retorno = _comandosBenafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
+                    retorno = _comandosBemafi.BEMATECH_Config_Totalizador_NaoFiscal(pszPosicao, pszDescricao, ref pdwNumeroTotalizador);
                     if (retorno.MessageId != 1)
                         throw new Exception(retorno.MessageReturn);
                     break;
@@ -495,12 +495,12 @@ namespace LansaRen.Service
                     break;
 
                 case ImpressoraBematech4200:
-                    retorno = _comandosBenafi.BEMATECH_Config_Horario_Verao();
+                    retorno = _comandosBemafi.BEMATECH_Config_Horario_Verao();
                     if (retorno.MessageId != 1)
                         throw new Exception(retorno.MessageReturn);
                     break;
                 case ImpressoraBematech2100:
-                    retorno = _comandosBenafi.BEMATECH_Config_Horario_Verao();
+                    retorno = _comandosBemafi.BEMATECH_Config_Horario_Verao();
                     if (retorno.MessageId != 1)
                         throw new Exception(retorno.MessageReturn);
                     break;

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using LansaRen.Domain.Entities.HandlingEntities;
-using InterfaceEpsonT900 = LansaRen.Service.Comandos.InterfaceEpson;
 
 namespace LansaRen.Service.Comandos
 {
@@ -9,30 +8,30 @@ namespace LansaRen.Service.Comandos
     {
         public ErroReturn EPSON_Serial_Abrir_PortaEX()
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Serial_Abrir_PortaEX());
+            return TrataReturnId(InterfaceEpson.EPSON_Serial_Abrir_PortaEX());
         }
 
         public ErroReturn EPSON_Serial_Fechar_Porta()
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Serial_Fechar_Porta());
+            return TrataReturnId(InterfaceEpson.EPSON_Serial_Fechar_Porta());
         }
 
 
         public ErroReturn EPSON_RelatorioFiscal_RZEX(int dwHorarioVerao)
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_RelatorioFiscal_RZEX(dwHorarioVerao));
+            return TrataReturnId(InterfaceEpson.EPSON_RelatorioFiscal_RZEX(dwHorarioVerao));
         }
 
 
         public ErroReturn EPSON_Fiscal_Cancelar_CupomEX()
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Fiscal_Cancelar_CupomEX());
+            return TrataReturnId(InterfaceEpson.EPSON_Fiscal_Cancelar_CupomEX());
         }
 
 
         public ErroReturn EPSON_NaoFiscal_Cancelar_ComprovanteEX()
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_NaoFiscal_Cancelar_ComprovanteEX());
+            return TrataReturnId(InterfaceEpson.EPSON_NaoFiscal_Cancelar_ComprovanteEX());
         }
 
 
@@ -40,7 +39,7 @@ namespace LansaRen.Service.Comandos
             string pszValor, int dwCasasDecimais, string pszParcelas, string pszNumeroCupom)
         {
             return
-                TrataReturnId(InterfaceEpsonT900.EPSON_NaoFiscal_Cancelar_CCD(pszNumeroPagamento, pszValor,
+                TrataReturnId(InterfaceEpson.EPSON_NaoFiscal_Cancelar_CCD(pszNumeroPagamento, pszValor,
                     dwCasasDecimais, pszParcelas, pszNumeroCupom));
         }
 
@@ -49,27 +48,27 @@ namespace LansaRen.Service.Comandos
             string pszValor, int dwCasasDecimais)
         {
             return
-                TrataReturnId(InterfaceEpsonT900.EPSON_NaoFiscal_Cancelar_Pagamento(pszFormaPagamento,
+                TrataReturnId(InterfaceEpson.EPSON_NaoFiscal_Cancelar_Pagamento(pszFormaPagamento,
                     pszNovaFormaPagamento, pszValor, dwCasasDecimais));
         }
 
 
         public ErroReturn EPSON_RelatorioFiscal_LeituraX()
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_RelatorioFiscal_LeituraX());
+            return TrataReturnId(InterfaceEpson.EPSON_RelatorioFiscal_LeituraX());
         }
 
 
         public ErroReturn EPSON_RelatorioFiscal_Salvar_LeituraX(string pszArquivo)
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_RelatorioFiscal_Salvar_LeituraX(pszArquivo));
+            return TrataReturnId(InterfaceEpson.EPSON_RelatorioFiscal_Salvar_LeituraX(pszArquivo));
         }
 
 
         public ErroReturn EPSON_Obter_Dados_Impressora(ref ObterDadosImpressoraFiscal dadosImpressoraFiscal)
         {
             var dados = new string(' ', 110);
-            var result = TrataReturnId(InterfaceEpsonT900.EPSON_Obter_Dados_Impressora(ref dados));
+            var result = TrataReturnId(InterfaceEpson.EPSON_Obter_Dados_Impressora(ref dados));
 
             if (result.MessageId != 1)
                 throw new Exception(result.MessageReturn);
@@ -90,7 +89,7 @@ namespace LansaRen.Service.Comandos
         public ErroReturn EPSON_Obter_Hora_Relogio(ref DateTime pszDados)
         {
             var dados = new string(' ', 15);
-            var result = TrataReturnId(InterfaceEpsonT900.EPSON_Obter_Hora_Relogio(ref dados));
+            var result = TrataReturnId(InterfaceEpson.EPSON_Obter_Hora_Relogio(ref dados));
 
             if (result.MessageId != 1)
                 throw new Exception(result.MessageReturn);
@@ -106,7 +105,7 @@ namespace LansaRen.Service.Comandos
             var dados = new string(' ', 20);
             var result =
                 TrataReturnId(
-                    InterfaceEpsonT900.EPSON_Obter_GT(ref dados));
+                    InterfaceEpson.EPSON_Obter_GT(ref dados));
 
             if (result.MessageId != 1)
                 throw new Exception(result.MessageReturn);
@@ -120,33 +119,33 @@ namespace LansaRen.Service.Comandos
         public bool EPSON_Obter_Estado_Horario_Verao()
         {
             var result = false;
-            InterfaceEpsonT900.EPSON_Obter_Estado_Horario_Verao(ref result);
+            InterfaceEpson.EPSON_Obter_Estado_Horario_Verao(ref result);
             return result;
         }
 
 
         public ErroReturn EPSON_Config_Relatorio_Gerencial(string pszReportDescription)
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Config_Relatorio_Gerencial(pszReportDescription));
+            return TrataReturnId(InterfaceEpson.EPSON_Config_Relatorio_Gerencial(pszReportDescription));
         }
 
 
         public ErroReturn EPSON_Config_Forma_PagamentoEX(bool bVinculado, string pszDescricao)
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Config_Forma_PagamentoEX(bVinculado, pszDescricao));
+            return TrataReturnId(InterfaceEpson.EPSON_Config_Forma_PagamentoEX(bVinculado, pszDescricao));
         }
 
 
         public ErroReturn EPSON_Config_Totalizador_NaoFiscal(string pszDescricao, ref int pdwNumeroTotalizador)
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Config_Totalizador_NaoFiscal(pszDescricao,
+            return TrataReturnId(InterfaceEpson.EPSON_Config_Totalizador_NaoFiscal(pszDescricao,
                 ref pdwNumeroTotalizador));
         }
 
 
         public ErroReturn EPSON_Config_Horario_Verao()
         {
-            return TrataReturnId(InterfaceEpsonT900.EPSON_Config_Horario_Verao());
+            return TrataReturnId(InterfaceEpson.EPSON_Config_Horario_Verao());
         }
 
         private ErroReturn TrataReturnId(int message)

@@ -6,9 +6,9 @@ namespace LansaRen.Service.Comandos
     using LansaRen.Domain.Entities.HandlingEntities;
 
     /// <summary>
-    /// The comandos benafi.
+    /// The comandos bemafi.
     /// </summary>
-    public class ComandosBenafi
+    public class ComandosBemafi
     {
         /// <summary>
         /// The bematech_ serial_ abrir_ porta ex.
