@@ -1,10 +1,7 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data.Odbc;
 using System.Globalization;
-using System.Linq;
-using System.Resources;
 using System.Text;
 using LansaRen.Domain.Entities;
 
