@@ -53,6 +53,18 @@ namespace LansaRen.Tests
             Assert.Equal("000000000000000100", new Criptografia().DesCriptografarSerialNumberGT().GT);
         }
 
+        // A criptografia do serial vazio falha sem deixar o arquivo de GT aberto
+        [Fact]
+        public void SerialVazioNaoPrendeOArquivoDeGT()
+        {
+            Directory.CreateDirectory("C:/RenviDor");
+
+            Assert.Throws<ArgumentNullException>(() => new Criptografia().CriptografarSerialNumberGT("", "000000000012345678"));
+            new FileStream(ArquivoGT, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            Assert.Throws<ArgumentNullException>(() => new Criptografia().CriptografarSerialNumberGTMD5("", "000000000012345678", "900150983cd24fb0d6963f7d28e17f72"));
+            new FileStream(ArquivoGT, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+        }
+
         [Fact]
         public void SemArquivoDeGTInexistente()
         {
@@ -82,6 +94,13 @@ namespace LansaRen.Tests
 
             var erro = Assert.Throws<Exception>(() => CertificadoDigital.AssinarAplicativoComercialSat(semChave, "11222333000181"));
             Assert.StartsWith("Erro ao assinar arquivo.", erro.Message);
+        }
+
+        // Sem a janela de seleção (o Mono não a tem), a busca falha em vez de devolver um certificado vazio
+        [Fact]
+        public void BuscaDeCertificadoQueFalhaNaoDevolveCertificadoVazio()
+        {
+            Assert.ThrowsAny<Exception>(() => CertificadoDigital.BuscaCertificado());
         }
 
         // Certificado próprio do teste, em PKCS#12 com os algoritmos antigos que o Mono lê

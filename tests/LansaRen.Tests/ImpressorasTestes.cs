@@ -122,6 +122,13 @@ namespace LansaRen.Tests
 
             var erro = Assert.Throws<Exception>(() => driver.ECFFiscalLeituraX());
             Assert.StartsWith("FalhaID = 108", erro.Message);
+
+            // A data e o horário de verão que a impressora não deu chegam como erro, não como valor lido
+            var relogio = DateTime.MinValue;
+            Assert.StartsWith("FalhaID = 118", Assert.Throws<Exception>(() => driver.ECFDataECF(ref relogio)).Message);
+            var horarioDeVerao = false;
+            foreach (var modelo in new[] { "EPSON", "EPSONT900", "BEMATECH4200" })
+                Assert.Throws<Exception>(() => new Driver(new RenviDorModelConfig { ImpressoraFiscal = modelo }).ECFObterHorarioDeVerao(ref horarioDeVerao));
         }
 
         [Fact]

@@ -145,6 +145,8 @@ namespace LansaRen.Service.Comandos
             string time = new string(' ', 7);
             string date = new string(' ', 7);
             int erroId = InterfaceBemafi.Bematech_FI_DataHoraImpressora(ref time, ref date);
+            if (erroId != 1)
+                return TrataReturnId(erroId);
 
             pszDados = DateTime.ParseExact(
                 time.Replace("\0", "").Trim() + date.Replace("\0", "").Trim(), 
@@ -180,7 +182,9 @@ namespace LansaRen.Service.Comandos
         public bool BEMATECH_Obter_Estado_Horario_Verao()
         {
             int iRetornoFlags = 0;
-            int erroId = InterfaceBemafi.Bematech_FI_FlagsFiscais(ref iRetornoFlags);
+            var erroReturn = TrataReturnId(InterfaceBemafi.Bematech_FI_FlagsFiscais(ref iRetornoFlags));
+            if (erroReturn.MessageId != 1)
+                throw new Exception(erroReturn.MessageReturn);
 
             if (iRetornoFlags >= 128)
             {

@@ -225,7 +225,10 @@ namespace LansaRen.Service.Comandos
         public bool EPSON_Obter_Estado_Horario_Verao()
         {
             bool bEstado = false;
-            InterfaceEpson.EPSON_Obter_Estado_Horario_Verao(ref bEstado);
+            ErroReturn erroReturn = TrataReturnId(InterfaceEpson.EPSON_Obter_Estado_Horario_Verao(ref bEstado));
+            if (erroReturn.MessageId != 1)
+                throw new Exception(erroReturn.MessageReturn);
+
             return bEstado;
         }
 

@@ -119,7 +119,10 @@ namespace LansaRen.Service.Comandos
         public bool EPSON_Obter_Estado_Horario_Verao()
         {
             var result = false;
-            InterfaceEpson.EPSON_Obter_Estado_Horario_Verao(ref result);
+            var retorno = TrataReturnId(InterfaceEpson.EPSON_Obter_Estado_Horario_Verao(ref result));
+            if (retorno.MessageId != 1)
+                throw new Exception(retorno.MessageReturn);
+
             return result;
         }
 

@@ -194,12 +194,15 @@ namespace LansaRen.Service.Comandos
                     sw = new StreamWriter(filename, true, Encoding.ASCII);
                 }
 
-                sw.Write(CriptografarString(Serial));
-                sw.Write(Environment.NewLine);
-                sw.Write(CriptografarString(GT));
-                sw.Write(Environment.NewLine);
-                sw.Write(MD5);
-                sw.Close();
+                using (sw)
+                {
+                    sw.Write(CriptografarString(Serial));
+                    sw.Write(Environment.NewLine);
+                    sw.Write(CriptografarString(GT));
+                    sw.Write(Environment.NewLine);
+                    sw.Write(MD5);
+                    sw.Close();
+                }
             }
             catch
             {
@@ -222,10 +225,13 @@ namespace LansaRen.Service.Comandos
                     sw = new StreamWriter(filename, true, Encoding.ASCII);
                 }
 
-                sw.Write(CriptografarString(Serial));
-                sw.Write(Environment.NewLine);
-                sw.Write(CriptografarString(GT));
-                sw.Close();
+                using (sw)
+                {
+                    sw.Write(CriptografarString(Serial));
+                    sw.Write(Environment.NewLine);
+                    sw.Write(CriptografarString(GT));
+                    sw.Close();
+                }
             }
             catch
             {

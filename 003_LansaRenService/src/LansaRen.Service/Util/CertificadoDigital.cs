@@ -34,7 +34,7 @@ namespace LansaRen.Service.Util
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                return certificadoSelecionado;
+                throw;
             }
         }
 
