@@ -225,6 +225,26 @@ namespace LansaRen.Tests
             Assert.Equal(2, config.SerialBalanca);
         }
 
+        // Um valor que não converte falha a leitura sem deixar a conexão aberta para a próxima
+        [Fact]
+        public void ValorInvalidoNaLeituraNaoDeixaAConexaoAberta()
+        {
+            var appService = RenviDor();
+            try
+            {
+                Banco.Executar("UPDATE renvidorxml SET NrPDV = ''", "UPDATE ecflight.configura SET NrDigBalanca = ''");
+                Assert.Throws<FormatException>(() => appService.Get());
+                Assert.Throws<FormatException>(() => appService.GetEcfLight());
+            }
+            finally
+            {
+                Banco.Executar("UPDATE renvidorxml SET NrPDV = '1'", "UPDATE ecflight.configura SET NrDigBalanca = '6'");
+            }
+
+            Assert.Equal(1, appService.Get().NrPdv);
+            Assert.Equal(6, appService.GetEcfLight().NumeroDigitosBalanca);
+        }
+
         [Fact]
         public void FonteDeDadosInexistenteChegaComoErroOdbc()
         {

@@ -1475,120 +1475,125 @@ namespace LansaRen.Infra.Data.Context
 
             var sb = new StringBuilder();
             sb.Append("SELECT * FROM renvidorxml");
-            OdbcDataReader reader = Select(Convert.ToString(sb));
-
-            while (reader.Read())
+            try
             {
-                renviDor.ChaveUnicaDoSistema =
-                    Convert.ToString(reader.GetString(reader.GetOrdinal("ChaveUnicaDoSistema")));
-                renviDor.ModoDeOperacaoDavPreVenda = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDavPreVenda")));
-                renviDor.ModoDeOperacaoRestaurante = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestaurante")));
-                renviDor.ModoDeOperacaoRestauranteFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestauranteFullTouch")));
-                renviDor.ModoDeOperacaoFastFood = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFood")));
-                renviDor.ModoDeOperacaoFastFoodFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodFullTouch")));
-                renviDor.ModoDeOperacaoDiskPizza = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDiskPizza")));
-                renviDor.ModoDeOperacaoFastFoodDuasTelas = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelas")));
-                renviDor.ModoDeOperacaoFastFoodDuasTelasTextoMenssagem = Convert.ToString(reader.GetString(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelasTextoMenssagem")));
+                OdbcDataReader reader = Select(Convert.ToString(sb));
 
-                renviDor.Reforco = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasReforco")));
-                renviDor.Sangria = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasSangria")));
-                renviDor.SubTotal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasSubTotal")));
-                renviDor.CancelarItem = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarItem")));
-                renviDor.CancelarCupom = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarCupom")));
-                renviDor.DescontoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoPorcento")));
-                renviDor.DescontoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoReal")));
-                renviDor.AcrescimoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoPorcento")));
-                renviDor.AcrescimoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoReal")));
-                renviDor.Multiplicacao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasMultiplicacao")));
-                renviDor.Funcao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasFuncao")));
-                renviDor.PatchCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCartao")));
-                renviDor.PatchCheque = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCheque")));
-                renviDor.ImpressoraFiscal = Convert.ToString(reader.GetString(reader.GetOrdinal("ImpressoraFiscalNome")));
-                renviDor.VelocidadeImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalVelocidade")));
-                renviDor.SerialImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalSerial")));
-                renviDor.Balança = Convert.ToString(reader.GetString(reader.GetOrdinal("BalancaNome")));
-                renviDor.VelocidadeBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaVelocidade")));
-                renviDor.SerialImpressoraBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaSerial")));
-                renviDor.DigitoVerificadorBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaPeso")));
-                renviDor.QuantidadeDecimalBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeDecimalBalancaPeso")));
-                renviDor.QuantidadeOuValorBalancaCodigo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("QuantidadeOuValorBalancaCodigo")));
-                renviDor.DigitoVerificadorBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaCodigo")));
-                renviDor.QuantidadeCasasDecimaisBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeCasasDecimaisBalancaCodigo")));
-                renviDor.LeitorSerial = Convert.ToString(reader.GetString(reader.GetOrdinal("LeitorSerialNome")));
-                renviDor.VelocidadeLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialVelocidade")));
-                renviDor.SerialLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialSerial")));
-                renviDor.SenhaSistema = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaSistema")));
-                renviDor.SenhaCE = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaCE")));
-                renviDor.SenhaAberturaReducao = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaAberturaReducao")));
-                renviDor.SenhaDescAcres = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaDescontoAscrescimo")));
-                renviDor.HabilitarMouse = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitarMouse")));
-                renviDor.BloqueioSaldo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioSaldo")));
-                renviDor.BloqueioAtraso = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioAtraso")));
-                renviDor.LimitaValor = Convert.ToDecimal(reader.GetString(reader.GetOrdinal("LimitaValor")), CultureInfo.InvariantCulture);
-                renviDor.NrPdv = Convert.ToInt32(reader.GetString(reader.GetOrdinal("NrPDV")));
-                renviDor.GSNConnection = Convert.ToString(reader.GetString(reader.GetOrdinal("DataBaseConnection")));
-                renviDor.NomeImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal1")));
-                renviDor.PathImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal1")));
-                renviDor.NomeImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal2")));
-                renviDor.PathImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal2")));
-                renviDor.NomeImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal3")));
-                renviDor.PathImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal3")));
-                renviDor.NomeImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal4")));
-                renviDor.PathImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal4")));
-                renviDor.NomeImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal5")));
-                renviDor.PathImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal5")));
-                renviDor.FastFoodLarguraPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipal")));
-                renviDor.FastFoodAlturaPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipal")));
-                renviDor.FastFoodQuantidadePrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipal")));
-                renviDor.FastFoodLarguraPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipalProdutos")));
-                renviDor.FastFoodAlturaPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipalProdutos")));
-                renviDor.FastFoodQuantidadePrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipalProdutos")));
-                renviDor.RealizarImpressaoCozinhaJuntoComCupom = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaJuntoComCupom")));
-                renviDor.RealizouAtualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizouAtualizacao")));
-                renviDor.MultiplosGarcons = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MultiplosGarcons")));
-                renviDor.AtivarTelasDre = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivarTelasDre")));
-                renviDor.ComissaoVendedores = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ComissaoVendedores")));
-                renviDor.CasasDecimaisDataModelProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("CasasDecimaisDataModelProdutos")));
-                renviDor.RealizarImpressaoDoisDavs = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDoisDavs")));
-                renviDor.RealizarImpressaoFastFoodNumeroNaCozinha = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoFastFoodNumeroNaCozinha")));
-                renviDor.RealizarAberturaDaGavetaDinheiro = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarAberturaDaGavetaDinheiro")));
-                renviDor.RealizarleituraMesaFichaPorAlphanumerico = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarleituraMesaFichaPorAlphanumerico")));
-                renviDor.RealizarEnvioAoFiscoRz = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoRz")));
-                renviDor.RealizarEnvioAoFiscoEstoque = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoEstoque")));
-                renviDor.DataReferenciaEnvioAoFiscoEstoque = Convert.ToDateTime(reader.GetDate(reader.GetOrdinal("DataReferenciaEnvioAoFiscoEstoque")));
-                renviDor.FastFoodComImagensOuSem = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("FastFoodComImagensOuSem")));
-                renviDor.VisualizaValor = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("VisualizaValor")));
-                renviDor.DescricaoDaImpressaoDoCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("DescricaoDaImpressaoDoCartao")));
-                renviDor.CaminhoPathWebServiceProcessaSistema =
-                    Convert.ToString(reader.GetString(reader.GetOrdinal("CaminhoPathWebServiceProcessaSistema")));
-                renviDor.HabilitaWebServiceProcessaSistema =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitaWebServiceProcessaSistema")));
-                renviDor.MostrarCamposGarcon =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MostrarCamposGarcon")));
-                renviDor.RealizaDescontoAcrescimoDavPreVenda =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizaDescontoAcrescimoDavPreVenda")));
-                renviDor.RealizaLeituraSubTotalImpressoraOuNao =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizaLeituraSubTotalImpressoraOuNao")));
-                renviDor.RealizarTdmNoFinalComRzSimOuNao =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarTdmNoFinalComRzSimOuNao")));
-                renviDor.RealizarBloqueioDescontoAcrescimoAposDavPrevenda =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarBloqueioDescontoAcrescimoAposDavPrevenda")));
-                renviDor.RealizarImpressaoDuasViasNaImpressoraFiscal =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDuasViasNaImpressoraFiscal")));
-                renviDor.RealizarImpressaoCozinhaNaImpressoraFiscal =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaNaImpressoraFiscal")));
-                renviDor.RealizarImpressaoCozinhaNaImpressoraNaoFiscal =
-                    Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaNaImpressoraNaoFiscal")));
-                renviDor.IpSitef = Convert.ToString(reader.GetString(reader.GetOrdinal("IpSitef")));
-                renviDor.IdLoja = Convert.ToString(reader.GetString(reader.GetOrdinal("IdLoja")));
-                renviDor.IdTerminal = Convert.ToString(reader.GetString(reader.GetOrdinal("IdTerminal")));
-                renviDor.ParametrosAdicionais = Convert.ToString(reader.GetString(reader.GetOrdinal("ParametrosAdicionais")));
-                renviDor.AtivaSiTef = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivaSiTef")));
-                renviDor.ModoDeOperacaoSupermercado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoSupermercado")));
-                renviDor.DavsPrevendasComListaDeVisualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("DavsPrevendasComListaDeVisualizacao")));
+                while (reader.Read())
+                {
+                    renviDor.ChaveUnicaDoSistema =
+                        Convert.ToString(reader.GetString(reader.GetOrdinal("ChaveUnicaDoSistema")));
+                    renviDor.ModoDeOperacaoDavPreVenda = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDavPreVenda")));
+                    renviDor.ModoDeOperacaoRestaurante = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestaurante")));
+                    renviDor.ModoDeOperacaoRestauranteFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoRestauranteFullTouch")));
+                    renviDor.ModoDeOperacaoFastFood = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFood")));
+                    renviDor.ModoDeOperacaoFastFoodFullTouch = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodFullTouch")));
+                    renviDor.ModoDeOperacaoDiskPizza = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoDiskPizza")));
+                    renviDor.ModoDeOperacaoFastFoodDuasTelas = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelas")));
+                    renviDor.ModoDeOperacaoFastFoodDuasTelasTextoMenssagem = Convert.ToString(reader.GetString(reader.GetOrdinal("ModoDeOperacaoFastFoodDuasTelasTextoMenssagem")));
+
+                    renviDor.Reforco = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasReforco")));
+                    renviDor.Sangria = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FinalizadorasTeclasSangria")));
+                    renviDor.SubTotal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasSubTotal")));
+                    renviDor.CancelarItem = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarItem")));
+                    renviDor.CancelarCupom = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasCancelarCupom")));
+                    renviDor.DescontoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoPorcento")));
+                    renviDor.DescontoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasDescontoReal")));
+                    renviDor.AcrescimoPorcento = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoPorcento")));
+                    renviDor.AcrescimoReal = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasAcrescimoReal")));
+                    renviDor.Multiplicacao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasMultiplicacao")));
+                    renviDor.Funcao = Convert.ToString(reader.GetString(reader.GetOrdinal("FinalizadorasTeclasFuncao")));
+                    renviDor.PatchCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCartao")));
+                    renviDor.PatchCheque = Convert.ToString(reader.GetString(reader.GetOrdinal("PatchCheque")));
+                    renviDor.ImpressoraFiscal = Convert.ToString(reader.GetString(reader.GetOrdinal("ImpressoraFiscalNome")));
+                    renviDor.VelocidadeImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalVelocidade")));
+                    renviDor.SerialImpressoraFiscal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("ImpressoraFiscalSerial")));
+                    renviDor.Balança = Convert.ToString(reader.GetString(reader.GetOrdinal("BalancaNome")));
+                    renviDor.VelocidadeBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaVelocidade")));
+                    renviDor.SerialImpressoraBalança = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("BalancaSerial")));
+                    renviDor.DigitoVerificadorBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaPeso")));
+                    renviDor.QuantidadeDecimalBalancaPeso = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeDecimalBalancaPeso")));
+                    renviDor.QuantidadeOuValorBalancaCodigo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("QuantidadeOuValorBalancaCodigo")));
+                    renviDor.DigitoVerificadorBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("DigitoVerificadorBalancaCodigo")));
+                    renviDor.QuantidadeCasasDecimaisBalancaCodigo = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("QuantidadeCasasDecimaisBalancaCodigo")));
+                    renviDor.LeitorSerial = Convert.ToString(reader.GetString(reader.GetOrdinal("LeitorSerialNome")));
+                    renviDor.VelocidadeLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialVelocidade")));
+                    renviDor.SerialLeitorSerial = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("LeitorSerialSerial")));
+                    renviDor.SenhaSistema = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaSistema")));
+                    renviDor.SenhaCE = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaCE")));
+                    renviDor.SenhaAberturaReducao = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaAberturaReducao")));
+                    renviDor.SenhaDescAcres = Convert.ToString(reader.GetString(reader.GetOrdinal("SenhaDescontoAscrescimo")));
+                    renviDor.HabilitarMouse = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitarMouse")));
+                    renviDor.BloqueioSaldo = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioSaldo")));
+                    renviDor.BloqueioAtraso = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("BloqueioAtraso")));
+                    renviDor.LimitaValor = Convert.ToDecimal(reader.GetString(reader.GetOrdinal("LimitaValor")), CultureInfo.InvariantCulture);
+                    renviDor.NrPdv = Convert.ToInt32(reader.GetString(reader.GetOrdinal("NrPDV")));
+                    renviDor.GSNConnection = Convert.ToString(reader.GetString(reader.GetOrdinal("DataBaseConnection")));
+                    renviDor.NomeImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal1")));
+                    renviDor.PathImpressoraNaoFiscal1 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal1")));
+                    renviDor.NomeImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal2")));
+                    renviDor.PathImpressoraNaoFiscal2 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal2")));
+                    renviDor.NomeImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal3")));
+                    renviDor.PathImpressoraNaoFiscal3 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal3")));
+                    renviDor.NomeImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal4")));
+                    renviDor.PathImpressoraNaoFiscal4 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal4")));
+                    renviDor.NomeImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("NomeImpressoraNaoFiscal5")));
+                    renviDor.PathImpressoraNaoFiscal5 = Convert.ToString(reader.GetString(reader.GetOrdinal("PathImpressoraNaoFiscal5")));
+                    renviDor.FastFoodLarguraPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipal")));
+                    renviDor.FastFoodAlturaPrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipal")));
+                    renviDor.FastFoodQuantidadePrincipal = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipal")));
+                    renviDor.FastFoodLarguraPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodLarguraPrincipalProdutos")));
+                    renviDor.FastFoodAlturaPrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodAlturaPrincipalProdutos")));
+                    renviDor.FastFoodQuantidadePrincipalProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("FastFoodQuantidadePrincipalProdutos")));
+                    renviDor.RealizarImpressaoCozinhaJuntoComCupom = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaJuntoComCupom")));
+                    renviDor.RealizouAtualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizouAtualizacao")));
+                    renviDor.MultiplosGarcons = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MultiplosGarcons")));
+                    renviDor.AtivarTelasDre = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivarTelasDre")));
+                    renviDor.ComissaoVendedores = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ComissaoVendedores")));
+                    renviDor.CasasDecimaisDataModelProdutos = Convert.ToInt32(reader.GetInt32(reader.GetOrdinal("CasasDecimaisDataModelProdutos")));
+                    renviDor.RealizarImpressaoDoisDavs = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDoisDavs")));
+                    renviDor.RealizarImpressaoFastFoodNumeroNaCozinha = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoFastFoodNumeroNaCozinha")));
+                    renviDor.RealizarAberturaDaGavetaDinheiro = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarAberturaDaGavetaDinheiro")));
+                    renviDor.RealizarleituraMesaFichaPorAlphanumerico = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarleituraMesaFichaPorAlphanumerico")));
+                    renviDor.RealizarEnvioAoFiscoRz = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoRz")));
+                    renviDor.RealizarEnvioAoFiscoEstoque = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarEnvioAoFiscoEstoque")));
+                    renviDor.DataReferenciaEnvioAoFiscoEstoque = Convert.ToDateTime(reader.GetDate(reader.GetOrdinal("DataReferenciaEnvioAoFiscoEstoque")));
+                    renviDor.FastFoodComImagensOuSem = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("FastFoodComImagensOuSem")));
+                    renviDor.VisualizaValor = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("VisualizaValor")));
+                    renviDor.DescricaoDaImpressaoDoCartao = Convert.ToString(reader.GetString(reader.GetOrdinal("DescricaoDaImpressaoDoCartao")));
+                    renviDor.CaminhoPathWebServiceProcessaSistema =
+                        Convert.ToString(reader.GetString(reader.GetOrdinal("CaminhoPathWebServiceProcessaSistema")));
+                    renviDor.HabilitaWebServiceProcessaSistema =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("HabilitaWebServiceProcessaSistema")));
+                    renviDor.MostrarCamposGarcon =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("MostrarCamposGarcon")));
+                    renviDor.RealizaDescontoAcrescimoDavPreVenda =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizaDescontoAcrescimoDavPreVenda")));
+                    renviDor.RealizaLeituraSubTotalImpressoraOuNao =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizaLeituraSubTotalImpressoraOuNao")));
+                    renviDor.RealizarTdmNoFinalComRzSimOuNao =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarTdmNoFinalComRzSimOuNao")));
+                    renviDor.RealizarBloqueioDescontoAcrescimoAposDavPrevenda =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarBloqueioDescontoAcrescimoAposDavPrevenda")));
+                    renviDor.RealizarImpressaoDuasViasNaImpressoraFiscal =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoDuasViasNaImpressoraFiscal")));
+                    renviDor.RealizarImpressaoCozinhaNaImpressoraFiscal =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaNaImpressoraFiscal")));
+                    renviDor.RealizarImpressaoCozinhaNaImpressoraNaoFiscal =
+                        Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("RealizarImpressaoCozinhaNaImpressoraNaoFiscal")));
+                    renviDor.IpSitef = Convert.ToString(reader.GetString(reader.GetOrdinal("IpSitef")));
+                    renviDor.IdLoja = Convert.ToString(reader.GetString(reader.GetOrdinal("IdLoja")));
+                    renviDor.IdTerminal = Convert.ToString(reader.GetString(reader.GetOrdinal("IdTerminal")));
+                    renviDor.ParametrosAdicionais = Convert.ToString(reader.GetString(reader.GetOrdinal("ParametrosAdicionais")));
+                    renviDor.AtivaSiTef = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("AtivaSiTef")));
+                    renviDor.ModoDeOperacaoSupermercado = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("ModoDeOperacaoSupermercado")));
+                    renviDor.DavsPrevendasComListaDeVisualizacao = Convert.ToBoolean(reader.GetBoolean(reader.GetOrdinal("DavsPrevendasComListaDeVisualizacao")));
+                }
             }
-
-            CloseConnection();
+            finally
+            {
+                CloseConnection();
+            }
 
             return renviDor;
         }
